@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using FSFOV3.Classes;
-using FSFOV3.Classes.Security;
+using static FSFOV3.Classes.Security;
 
 namespace FSFOV3.Forms
 {

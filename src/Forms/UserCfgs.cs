@@ -834,10 +834,10 @@ namespace FSFOV3.Forms
             {
                 fltSimPathUpdate = Classes.UserCfgs.fltSimDir;
 
-                // The file name is cut off at the last backslash to get the simulator folder. For
-                // example, "C:\Sims\FSX\fsx.exe" becomes "C:\Sims\FSX". With no backslash, trim is
-                // -1 and the path is kept whole.
-                int trim = fltSimPathUpdate.LastIndexOf("\\");
+                // The file name is cut off at the last backslash (or slash, as Mono's file dialog
+                // writes paths) to get the simulator folder. For example, "C:\Sims\FSX\fsx.exe"
+                // becomes "C:\Sims\FSX". With neither, trim is -1 and the path is kept whole.
+                int trim = fltSimPathUpdate.LastIndexOfAny(new[] { '\\', '/' });
 
                 if (trim >= 0)
                 {
@@ -913,13 +913,14 @@ namespace FSFOV3.Forms
         /// </summary>
         private void MakeRwys()
         {
-            // The working directory is the simulator folder, so MakeRwys.exe is started from there
-            // and writes its output beside the simulator. RunwaysXML then looks for the file in
-            // that same folder.
+            // MakeRwys.exe is started by its full path in the simulator folder, since a bare name
+            // is looked up in the current folder, not in WorkingDirectory. The working directory
+            // is the simulator folder, so the tool writes its output beside the simulator.
+            // RunwaysXML then looks for the file in that same folder.
             ProcessStartInfo MakeRwysInfo = new ProcessStartInfo
             {
                 WorkingDirectory = fltSimPathUpdate,
-                FileName = "MakeRwys.exe"
+                FileName = fltSimPathUpdate + "\\MakeRwys.exe"
             };
             // Process.Start with startinfo
             Process MakeRwys = Process.Start(MakeRwysInfo);
