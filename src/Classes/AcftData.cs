@@ -134,7 +134,7 @@ namespace FSFOV3.Classes
                 "DOW" + "\t" + AcftData.emptyWeight + Environment.NewLine +
                 "ZFW" + "\t" + zfw + Environment.NewLine +
                 "FUEL" + "\t" + AcftData.fuelWeight + Environment.NewLine +
-                "TOW" + "\t" + AcftData.maxGrossWeight + Environment.NewLine +
+                "TOW" + "\t" + AcftData.grossWeight + Environment.NewLine +
                 "MTOW" + "\t" + AcftData.maxGrossWeight;
             Utility.FltSimMsgForce(payloadInfo);
         }
@@ -235,7 +235,7 @@ namespace FSFOV3.Classes
             {
                 // If the request fits in the pair, it is split evenly and every later tank is
                 // emptied. For example, 10000 lb with two 8000 lb tanks gives 5000 in each.
-                if (requestedFuel < (fwdLFuelTank.CapacityLbs + fwdRFuelTank.CapacityLbs))
+                if (requestedFuel <= (fwdLFuelTank.CapacityLbs + fwdRFuelTank.CapacityLbs))
                 {
                     fwdLFuelTank.WeightLbs = fwdRFuelTank.WeightLbs = requestedFuel / 2;
                     requestedFuel = requestedFuel = 0;
@@ -261,7 +261,7 @@ namespace FSFOV3.Classes
             {
                 // Same split-or-fill rule as the wing pair, applied to whatever the wing tanks
                 // left.
-                if (requestedFuel < (inbLFuelTank.CapacityLbs + inbRFuelTank.CapacityLbs))
+                if (requestedFuel <= (inbLFuelTank.CapacityLbs + inbRFuelTank.CapacityLbs))
                 {
                     inbLFuelTank.WeightLbs = inbRFuelTank.WeightLbs = requestedFuel / 2;
                     requestedFuel = requestedFuel = 0;
@@ -283,7 +283,7 @@ namespace FSFOV3.Classes
             if ((otbLFuelTank.CapacityLbs != 0) && (otbRFuelTank.CapacityLbs != 0) && requestedFuel > 0)
             {
                 // Same split-or-fill rule for the outboard pair.
-                if (requestedFuel < (otbLFuelTank.CapacityLbs + otbRFuelTank.CapacityLbs))
+                if (requestedFuel <= (otbLFuelTank.CapacityLbs + otbRFuelTank.CapacityLbs))
                 {
                     otbLFuelTank.WeightLbs = otbRFuelTank.WeightLbs = requestedFuel / 2;
                     requestedFuel = requestedFuel = 0;
@@ -304,7 +304,7 @@ namespace FSFOV3.Classes
             if ((cntCFuelTank.CapacityLbs != 0) && requestedFuel > 0)
             {
                 // Single tanks take the whole remainder or fill up, with no halving.
-                if (requestedFuel < cntCFuelTank.CapacityLbs)
+                if (requestedFuel <= cntCFuelTank.CapacityLbs)
                 {
                     cntCFuelTank.WeightLbs = requestedFuel;
                     requestedFuel = requestedFuel = 0;
@@ -320,7 +320,7 @@ namespace FSFOV3.Classes
 
             if ((cntRFuelTank.CapacityLbs != 0) && requestedFuel > 0)
             {
-                if (requestedFuel < cntRFuelTank.CapacityLbs)
+                if (requestedFuel <= cntRFuelTank.CapacityLbs)
                 {
                     cntRFuelTank.WeightLbs = requestedFuel;
                     requestedFuel = requestedFuel = 0;

@@ -194,12 +194,12 @@ namespace FSFOV3.Classes
             {
                 XElement airport = XElement.Load(navDataPath + "runways.xml");
                 XElement ICAOairport =
-                    (from ArptCode in airport.Elements("ICAO")
+                    (from ArptCode in airport.Elements("ICAO").Concat(airport.Elements("OACI"))
                      where (string)ArptCode.Attribute("id").Value == id
                      select ArptCode).FirstOrDefault();
 
-                // Only ICAO entries are searched, not OACI. A null airport throws here and the
-                // exception is caught below.
+                // ICAO entries are searched before OACI entries, as in AirportData. A null airport
+                // throws here and the exception is caught below.
                 XElement rwyBrngLndSide =
                     (from rwy in ICAOairport.Elements("Runway")
                      where (string)rwy.Attribute("id").Value == rwyID
