@@ -75,26 +75,6 @@ namespace FSFOV3.Tests
             Assert.True(done(), "timed out");
         }
 
-        /// <summary>Like Sim.Answering, but answers No.</summary>
-        private static List<string> AnsweringNo(Action act)
-        {
-            var texts = new List<string>();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().Name == "MessageBoxForm")
-                    {
-                        texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                        f.DialogResult = DialogResult.No;
-                    }
-            };
-            timer.Start();
-            try { act(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return texts;
-        }
-
         /// <summary>Whether a button's paint handler draws the thick (off) border.</summary>
         private static bool ThickBorder(MainForm form, Button b, string paint)
         {
@@ -330,7 +310,7 @@ namespace FSFOV3.Tests
             Assert.Equal(new Point(7, 9), form.Location);
 
             var e = new FormClosingEventArgs(CloseReason.UserClosing, false);
-            var texts = AnsweringNo(() => Sim.Call(form, "OnFormClosing", e));
+            var texts = Sim.Answering(() => Sim.Call(form, "OnFormClosing", e), DialogResult.No);
             Assert.Equal(new[] { "Are you sure you want to exit FSFO?" }, texts);
             Assert.True(e.Cancel);
             Assert.True(form.Visible);

@@ -98,10 +98,10 @@ namespace FSFOV3.Tests
         }
 
         /// <summary>
-        /// Runs act while a timer closes each message box it opens (answering the first button),
-        /// and returns their texts.
+        /// Runs act while a timer answers each message box it opens (Yes or OK unless told), and
+        /// returns their texts.
         /// </summary>
-        public static List<string> Answering(Action act)
+        public static List<string> Answering(Action act, DialogResult answer = DialogResult.Yes)
         {
             var texts = new List<string>();
             var timer = new Timer { Interval = 100 };
@@ -111,8 +111,7 @@ namespace FSFOV3.Tests
                     if (f.GetType().Name == "MessageBoxForm")
                     {
                         texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                        f.DialogResult = DialogResult.Yes;
-                        f.Close();
+                        f.DialogResult = answer;
                     }
             };
             timer.Start();
