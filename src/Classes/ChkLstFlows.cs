@@ -73,9 +73,7 @@ namespace FSFOV3.Classes
                     if (agl < 10000 && !afterTakeOffChkLst && !copilotThreadActive && FlightSimValues.flapPosn.Value == 0 &&
                         agl > UserCfgs.accelerationHtAGL + 300)
                     {
-                        // This pause is not multiplied by 1000, unlike the ground phases. The
-                        // configured value is therefore passed to Thread.Sleep as milliseconds.
-                        pause = UserCfgs.afterTakeOffChkLstPause;
+                        pause = UserCfgs.afterTakeOffChkLstPause*1000;
                         flightPhase = 5;
                         MainForm.StartFltPhase();
                     }
@@ -631,8 +629,7 @@ namespace FSFOV3.Classes
             }
             if (chkLstItem == "fuelPmps")
             {
-                // This reading is inverted: any pump bit set gives 0 and all pumps off gives 1.
-                if (FlightSimValues.engFuelPumps.Value > 0)
+                if (FlightSimValues.engFuelPumps.Value == 0)
                 {
                     x = 0;
                 }
@@ -1634,7 +1631,7 @@ namespace FSFOV3.Classes
                             CheckLstActions("engInstr", "Engine Instruments", "Checked", "chkd", 3);
                             CheckLstActions("anncLts", "Annunciators Lights", "Checked", "chkd", 3);
                             CheckLstActions("radios", "Radio", "Set", "set", 3);
-                            CheckLstActions("propSync", "Prop Sync", "OFF", "off", 1);
+                            CheckLstActions("propSync", "Prop Sync", "OFF", "off", 0);
                             CheckLstActions("yawDmp", "Yaw Damper", "OFF", "off", 0);
                             CheckLstActions("prkBrk", "Parking Brake", "SET", "set", 32767);
                             CheckLstActions("lndGear", "Landing Gear", "Down", "dwn", 16383);
