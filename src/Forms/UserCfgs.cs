@@ -935,8 +935,6 @@ namespace FSFOV3.Forms
 
         {
             
-            // Windows file names ignore case, so "runways.xml" here and "Runways.xml" in the copy
-            // name the same file.
             if (File.Exists(fltSimPathUpdate  +  "\\runways.xml"))
             {
 
@@ -944,7 +942,7 @@ namespace FSFOV3.Forms
 
                 // The copy overwrites the runway file already held in the program's NavData
                 // folder.
-                Utility.CopyFile(fltSimPathUpdate + "\\Runways.xml", Utility.mainDir + "\\NavData\\Runways.xml", true);
+                Utility.CopyFile(fltSimPathUpdate + "\\runways.xml", Utility.mainDir + "\\NavData\\runways.xml", true);
 
                 CheckRwyFile();
             }
@@ -962,11 +960,11 @@ namespace FSFOV3.Forms
         {
 
             // Check the written date of Runways.xml to ensure file was updated properly.
-            DateTime dtRw = File.GetLastWriteTime(Utility.mainDir + "\\NavData\\Runways.xml").Date;
+            DateTime dtRw = File.GetLastWriteTime(Utility.mainDir + "\\NavData\\runways.xml").Date;
 
             txtNavDataLog.AppendText("Checking file Runways.xml" + Environment.NewLine);
 
-            txtNavDataLog.AppendText("File write date:" + File.GetLastWriteTime(Utility.mainDir + "\\NavData\\Runways.xml").ToLongDateString() + Environment.NewLine);
+            txtNavDataLog.AppendText("File write date:" + File.GetLastWriteTime(Utility.mainDir + "\\NavData\\runways.xml").ToLongDateString() + Environment.NewLine);
             
             // Both outcomes end with "Update completed", because a stale date is only reported and
             // the file is still kept.
