@@ -29,9 +29,7 @@ namespace FSFOV3.Tests
 
                 profile.Close(); // saves user.cfg; ends only this window
                 Assert.True(main.Visible && profile.IsDisposed);
-                foreach (FieldInfo f in typeof(UserCfgs).GetFields().Where(f => f.FieldType == typeof(int)))
-                    f.SetValue(null, 0);
-                VirtualCoPilot.copilotON_OFF = 0;
+                ClearProfile();
                 UserCfgs.LoadUserConfigs();
 
                 var again = Open(main);
@@ -42,6 +40,7 @@ namespace FSFOV3.Tests
                 Assert.Contains("retractFlapsNM=" + UserCfgs.extendFlapsAGL, cfg);
                 Assert.Contains("genVatsimMsgs=" + UserCfgs.setXpndrAfterStart, cfg);
             }
+            ClearProfile();
             Sim.Close(main);
         }
 
@@ -68,6 +67,7 @@ namespace FSFOV3.Tests
             profile.Dispose();
             Sim.Close(main);
             Directory.Delete(sim, true);
+            UserCfgs.fltSimDir = "";
         }
 
         [Fact]
@@ -94,6 +94,7 @@ namespace FSFOV3.Tests
             finally
             {
                 File.WriteAllBytes(navRwys, shipped);
+                UserCfgs.fltSimDir = "";
                 profile.Dispose();
                 Sim.Close(main);
                 Directory.Delete(sim, true);
@@ -106,6 +107,15 @@ namespace FSFOV3.Tests
             var profile = new Forms.UserCfgs(main);
             profile.Show();
             return profile;
+        }
+
+        /// <summary>Puts the options back to their start (0, no simulator), as other tests expect.</summary>
+        static void ClearProfile()
+        {
+            foreach (FieldInfo f in typeof(UserCfgs).GetFields().Where(f => f.FieldType == typeof(int)))
+                f.SetValue(null, 0);
+            VirtualCoPilot.copilotON_OFF = 0;
+            UserCfgs.fltSimDir = "";
         }
 
         static IEnumerable<Control> All(Control c) =>
