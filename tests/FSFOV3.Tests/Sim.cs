@@ -23,10 +23,13 @@ namespace FSFOV3.Tests
 
         /// <summary>
         /// The program folder is the runner's (the test output), as Utility.GetMainDirectory finds
-        /// it: clears what the program wrote there, and gives the simulator a fresh memory.
+        /// it: clears what the program wrote there and the profile's options, and gives the
+        /// simulator a fresh memory.
         /// </summary>
         public static void Fresh()
         {
+            foreach (FieldInfo option in typeof(UserCfgs).GetFields(BindingFlags.Static | BindingFlags.Public))
+                option.SetValue(null, option.FieldType == typeof(int) ? (object)0 : "");
             if (FSUIPCConnection.IsOpen)
                 FSUIPCConnection.Close();
             Utility.GetMainDirectory();
