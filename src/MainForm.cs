@@ -860,15 +860,15 @@ namespace FSFOV3
                     //Aircraft systems check
                     if (AircraftSystems.masterSysOnOff == 1 && !ChkLstFlows.copilotThreadActive && !Utility.soundThreadActive)
                         AircraftSystems.AcftSysChk();
+                }
 
-                    //CoPilot Minding the Plane
-                    if (VirtualCoPilot.copilotON_OFF == 1)
-                    {
-                        if (!ChkLstFlows.copilotThreadActive && UserCfgs.coPilotMonitorSys == 1)
-                            FlightInfo.MonitorAcftSystems();
-                        if (FlightSimValues.Ground1_or_Air0.Value == 1 && UserCfgs.grndSpdWarnKnots != 0 && UserCfgs.spdWarns == 1)
-                            VirtualCoPilot.TaxiSpdWarn();
-                    }
+                //CoPilot Minding the Plane
+                if (VirtualCoPilot.copilotON_OFF == 1)
+                {
+                    if (!ChkLstFlows.copilotThreadActive && UserCfgs.coPilotMonitorSys == 1)
+                        FlightInfo.MonitorAcftSystems();
+                    if (FlightSimValues.Ground1_or_Air0.Value == 1 && UserCfgs.grndSpdWarnKnots != 0 && UserCfgs.spdWarns == 1)
+                        VirtualCoPilot.TaxiSpdWarn();
                 }
 
                 //Aircraft Systems 

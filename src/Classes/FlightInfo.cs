@@ -354,20 +354,20 @@ namespace FSFOV3.Classes
         /// </summary>
         public static void MonitorAcftSystems()
         {
-            // The code reads this as 0 = ground and 1 = air, following the comment on the offset.
+            // 1 = ground, 0 = air.
             int airOrGroundVal = FlightSimValues.Ground1_or_Air0.Value;
             if (autoBrakes != FlightSimValues.autoBrakes.Value)
             {
                 // Fires on any change of level, including one back to a level seen before.
                 callOutAutoBrakes(FlightSimValues.autoBrakes.Value);
             }
-            // The parking brake is called out only while in the air.
-            if (parkBrake != FlightSimValues.parkingBrake.Value && airOrGroundVal == 1)//not on the ground
+            // The parking brake is called out only while on the ground.
+            if (parkBrake != FlightSimValues.parkingBrake.Value && airOrGroundVal == 1)//on the ground
             {
                 callOutSys(FlightSimValues.parkingBrake.Value, "prkBrake","Parking Brake");
             }
-            // The gear is called out only while on the ground.
-            if (lndGear != FlightSimValues.gearCtrl.Value && airOrGroundVal == 0) //on the ground
+            // The gear is called out only while in the air.
+            if (lndGear != FlightSimValues.gearCtrl.Value && airOrGroundVal == 0) //in the air
             {
                 callOutSys(FlightSimValues.gearCtrl.Value, "lndGear","Landing Gear");
             }            
@@ -384,7 +384,7 @@ namespace FSFOV3.Classes
         }
         private static void CallFlaps(int value)
         {
-            // Stays silent while the copilot thread runs, while paused, or in the air.
+            // Stays silent while the copilot thread runs, while paused, or on the ground.
             if (!ChkLstFlows.copilotThreadActive && FlightSimValues.pauseind.Value == 0 && FlightSimValues.Ground1_or_Air0.Value == 0)
             {
                 if (value == 0)
@@ -405,8 +405,8 @@ namespace FSFOV3.Classes
      
         private static void callOutAutoBrakes(int value)
         {
-            // Stays silent while flightPhaseCntr is 1 or while in the air.
-            if (VirtualCoPilot.flightPhaseCntr != 1 && FlightSimValues.Ground1_or_Air0.Value == 0)//0 = ground
+            // Stays silent while flightPhaseCntr is 1 or while on the ground.
+            if (VirtualCoPilot.flightPhaseCntr != 1 && FlightSimValues.Ground1_or_Air0.Value == 0)//0 = air
             {
                 switch (value)
                 {

@@ -58,7 +58,7 @@ namespace FSFOV3.Classes
         public static string FSUIPCverNum = FSUIPCConnection.DLLVersion.ToString();
 
         /// <summary>
-        /// 0 = ground, 1 = air
+        /// 1 = ground, 0 = air
         /// </summary>
         public static Offset<Int16> Ground1_or_Air0 = new Offset<Int16>(0x366);
         /// <summary>
