@@ -52,6 +52,8 @@ namespace FSFOV3.Tests
             string fsx = Path.Combine(sim, "fsx.exe");
             File.WriteAllText(Path.Combine(sim, "setup.exe"), "");
             UserCfgs.fltSimDir = "";
+            // Mono's dialog opens in the desktop folder (or its last one), which must exist.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
             var profile = Open(main);
             var box = Sim.Field<TextBox>(profile, "txtFltSimDirectory");
 
@@ -102,6 +104,28 @@ namespace FSFOV3.Tests
         }
 
         /// <summary>Opens the Profile window as the Profile button does.</summary>
+        /// <summary>
+        /// The shipped manual is where the button looks for it; a missing one is reported. (Handing
+        /// it to the system's opener fails under this machine's Mono: see README.)
+        /// </summary>
+        [Fact]
+        public void J14_Manual_IsTheShippedPdf_AMissingOneIsReported()
+        {
+            var main = Sim.OpenMain();
+            var profile = Open(main);
+            string pdf = Path.Combine(Sim.Dir, "FSFOV3.pdf");
+            Assert.True(File.Exists(pdf));
+            File.Move(pdf, pdf + ".kept");
+            try
+            {
+                Assert.Equal(new[] { "The file specified  could not be found." },
+                    Sim.Answering(() => Sim.Call(profile, "btnOpenMan_Click", null, EventArgs.Empty)));
+            }
+            finally { File.Move(pdf + ".kept", pdf); }
+            profile.Dispose();
+            Sim.Close(main);
+        }
+
         static Forms.UserCfgs Open(MainForm main)
         {
             var profile = new Forms.UserCfgs(main);
