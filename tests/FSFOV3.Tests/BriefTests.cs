@@ -30,7 +30,7 @@ namespace FSFOV3.Tests
             Assert.Equal(("33L", "110.70", "316", "18000"), (FlightInfo.toSelectedRwy,
                 FlightInfo.toAirportRwyILS_Freq, FlightInfo.toAirportRwyILS_Crse, FlightInfo.toAirportTransAlt));
             Sim.Call(main, "btnConnect_Click", null, EventArgs.Empty);
-            Tick(main);
+            Sim.Tick(main);
             Assert.Equal("162", Sim.Field<ToolStripTextBox>(main, "txtDistToAirportNm").Text);
 
             Type(brief, "txtToIcao", "ZZZZ");
@@ -72,8 +72,8 @@ namespace FSFOV3.Tests
             Assert.Equal("KJFK-KBOS.pln", Sim.Field<Label>(brief, "lblFltPlan").Text);
 
             Sim.Call(main, "btnConnect_Click", null, EventArgs.Empty);
-            Tick(main);
-            Tick(main);
+            Sim.Tick(main);
+            Sim.Tick(main);
             Assert.Equal(@"C:\plans\KJFK-KBOS.pln", Sim.PeekString(0x130, 0x100));
             Assert.Equal("Flight Plan Loaded", Sim.PeekString(0x3380, 128));
             Assert.Equal("", FlightInfo.fltPlanPath);
@@ -97,7 +97,7 @@ namespace FSFOV3.Tests
             Assert.True(AcftData.fuelRdyToLoad && AcftData.payloadRdyToLoad);
 
             Sim.Call(main, "btnConnect_Click", null, EventArgs.Empty);
-            Tick(main);
+            Sim.Tick(main);
             Assert.Equal(new[] { 5000d, 5000d, 0d }, Fuel());
             Assert.Equal(new[] { 600d, 2400d }, new[] { Double(0xF120), Double(0xF128) });
             Assert.False(AcftData.fuelRdyToLoad || AcftData.payloadRdyToLoad);
@@ -120,7 +120,7 @@ namespace FSFOV3.Tests
             Sim.Poke(0x570, BitConverter.GetBytes(123456789L));   // altitude
             Sim.Poke(0x580, BitConverter.GetBytes(9000u));        // heading
             Sim.Call(main, "btnConnect_Click", null, EventArgs.Empty);
-            Tick(main);
+            Sim.Tick(main);
 
             var texts = Sim.Answering(() => Click(brief, "btnSavePsn"));
             Assert.Equal(new[] { "Save aicraft location?", "Aircraft Historty Updated!" }, texts);
@@ -131,7 +131,7 @@ namespace FSFOV3.Tests
             Sim.Poke(0x580, new byte[4]);
             Click(brief, "btnMovePsn");
             Assert.True(MainForm.moveAcftToLastSvdPsn);
-            Tick(main);
+            Sim.Tick(main);
             Assert.False(MainForm.moveAcftToLastSvdPsn);
             Assert.InRange(BitConverter.ToInt64(Sim.Peek(0x560, 8), 0), (1L << 50) - 1000, (1L << 50) + 1000);
             Assert.Equal(123456789L, BitConverter.ToInt64(Sim.Peek(0x570, 8), 0));
@@ -220,8 +220,6 @@ namespace FSFOV3.Tests
             AcftData.fuelRdyToLoad = AcftData.payloadRdyToLoad = false;
             MainForm.moveAcftToLastSvdPsn = false;
         }
-
-        private static void Tick(MainForm main) => Sim.Call(main, "fltsimtimer_Tick", null, EventArgs.Empty);
 
         private static void Click(Form form, string button) => Sim.Field<Button>(form, button).PerformClick();
 

@@ -53,8 +53,6 @@ namespace FSFOV3.Tests
             Sim.Close(form);
         }
 
-        static void Tick(MainForm form) => Sim.Call(form, "fltsimtimer_Tick", null, EventArgs.Empty);
-
         static void Start(MainForm form) => Sim.Call(form, "btnStartCoPilotActions_Click", null, EventArgs.Empty);
 
         /// <summary>The simulator's memory changes as the captain sets a switch; the poll reads it.</summary>
@@ -88,11 +86,11 @@ namespace FSFOV3.Tests
                 ChkLstFlows.flightPhase = 1;
                 Sim.Poke(0x366, (short)1);            // on the ground, engines off
                 Sim.Poke(0x3367, new byte[] { 1 });    // door open
-                Tick(form);
+                Sim.Tick(form);
                 Assert.False(ChkLstFlows.copilotThreadActive);
 
                 Sim.Poke(0x3367, new byte[] { 0 });
-                Tick(form);
+                Sim.Tick(form);
                 Assert.True(ChkLstFlows.copilotThreadActive);
                 Assert.True(Finished());
                 Assert.True(ChkLstFlows.beforeStrtChkLst);
@@ -197,7 +195,7 @@ namespace FSFOV3.Tests
                 Sim.Poke(0xD0C, new byte[] { 0x14 });  // strobes and landing lights on
                 Sim.Poke(0x810, 1);                    // autothrottle armed
                 Sim.Poke(0x7B91, 1);                   // transponder TA/RA
-                Tick(form);
+                Sim.Tick(form);
 
                 Start(form);
                 Assert.True(Finished());
@@ -231,7 +229,7 @@ namespace FSFOV3.Tests
                 Sim.Poke(0x34A0, 1013.25);             // sea-level pressure
                 Sim.Poke(0x88C, (short)8000);          // throttle 1 forward
                 Sim.Poke(0x3590, 1);                   // fuel control 1 on
-                Tick(form);
+                Sim.Tick(form);
 
                 Start(form);
                 Assert.True(Finished());
@@ -276,7 +274,7 @@ namespace FSFOV3.Tests
                 Sim.Poke(0x354, (short)0x2000);        // transponder 2000
                 Sim.Poke(0x341D, new byte[] { 1 });    // seat belts
                 Sim.Poke(0x3367, new byte[] { 1 });    // door still open
-                Tick(form);
+                Sim.Tick(form);
 
                 Start(form);
                 Assert.True(Until(() => MainForm.chkLstMsgs == "Doors....Closed"));

@@ -23,9 +23,6 @@ namespace FSFOV3.Tests
         /// <summary>The main window online, every option off, every latch re-armed.</summary>
         static MainForm Online()
         {
-            foreach (FieldInfo f in typeof(UserCfgs).GetFields(BindingFlags.Public | BindingFlags.Static))
-                if (f.FieldType == typeof(int))
-                    f.SetValue(null, 0);
             VirtualCoPilot.ResetCopilotFlags();
             VirtualCoPilot.copilotON_OFF = 0;
             AircraftSystems.ResetAcftSysClassFlags();
@@ -62,7 +59,7 @@ namespace FSFOV3.Tests
             var worker = Sim.Field<BackgroundWorker>(form, "backgroundWorker1");
             bool idle = !worker.IsBusy;
             radarDone.Reset();
-            Sim.Call(form, "fltsimtimer_Tick", null, EventArgs.Empty);
+            Sim.Tick(form);
             if (idle && worker.IsBusy)
                 radarDone.WaitOne(5000);
             Assert.True(Sim.Field<System.Windows.Forms.Timer>(form, "fltsimtimer").Enabled);

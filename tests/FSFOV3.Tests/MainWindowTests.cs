@@ -19,9 +19,6 @@ namespace FSFOV3.Tests
         /// <summary>The shared state these tests rely on, as at a first start.</summary>
         private static void Reset()
         {
-            foreach (FieldInfo f in typeof(UserCfgs).GetFields())
-                if (f.FieldType == typeof(int))
-                    f.SetValue(null, 0);
             VirtualCoPilot.ResetCopilotFlags();
             VirtualCoPilot.copilotON_OFF = 0;
             AircraftSystems.masterSysOnOff = 0;
@@ -43,12 +40,10 @@ namespace FSFOV3.Tests
             return Sim.OpenMain();
         }
 
-        private static void Tick(MainForm form) => Sim.Call(form, "fltsimtimer_Tick", null, EventArgs.Empty);
-
         private static void Connect(MainForm form)
         {
             Sim.Call(form, "btnConnect_Click", null, EventArgs.Empty);
-            Tick(form);
+            Sim.Tick(form);
         }
 
         private static string Text(MainForm form, string box) => Sim.Field<ToolStripTextBox>(form, box).Text;
@@ -160,19 +155,19 @@ namespace FSFOV3.Tests
 
             Sim.Poke(0x366, (short)0);       // airborne
             var worker = Sim.Field<BackgroundWorker>(form, "backgroundWorker1");
-            Tick(form);
+            Sim.Tick(form);
             WaitFor(() => !worker.IsBusy);
             Assert.Equal(2953, FlightInfo.radioAlt);
             Assert.Equal(60, FlightInfo.distanceToAiport);
             Assert.Equal(30, FlightInfo.distanceToTod);   // 60 - 10000 / 1000 * 3
-            Tick(form);
+            Sim.Tick(form);
             Assert.Equal("60", Text(form, "txtDistToAirportNm"));
             Assert.Equal("30", Text(form, "txtDistToTODnm"));
             Assert.Equal(1, VirtualCoPilot.callClbPwrFlag); // air: acceleration height called
 
             WaitFor(() => !worker.IsBusy);
             File.Delete(Sim.MemFile);
-            Tick(form);
+            Sim.Tick(form);
             Assert.False(Sim.Field<Timer>(form, "fltsimtimer").Enabled);
             Sim.Close(form);
         }
@@ -195,7 +190,7 @@ namespace FSFOV3.Tests
             ChkLstFlows.time = 125;
             ChkLstFlows.clockMsg = " until walk around is done";
             ChkLstFlows.clockFired = true;
-            Tick(form);
+            Sim.Tick(form);
             Assert.Equal("Stop", Btn(form, "btnStartCoPilotActions").Text);
             Assert.True(Sim.Field<Timer>(form, "cntDownTimer").Enabled);
             Sim.Call(form, "cntDownTimer_Tick", null, EventArgs.Empty);
@@ -207,7 +202,7 @@ namespace FSFOV3.Tests
             Assert.False(ChkLstFlows.clockFired);
             Assert.False(Sim.Field<Timer>(form, "cntDownTimer").Enabled);
             Assert.Equal(1, ChkLstFlows.flightPhase);
-            Tick(form);
+            Sim.Tick(form);
             Assert.Equal("Start", Btn(form, "btnStartCoPilotActions").Text);
             Sim.Close(form);
         }
@@ -287,7 +282,7 @@ namespace FSFOV3.Tests
 
             Btn(form, "btnGenVatSimMsg").PerformClick();
             Assert.Equal("TAXI MSG", MainForm.msg);
-            Tick(form);
+            Sim.Tick(form);
 
             Assert.Equal(8832, BitConverter.ToInt16(Sim.Peek(0x34E, 2), 0));
             Assert.Equal("KJFK TFC, B737 taxi rwy 04L", Clipboard.GetText());
@@ -338,11 +333,11 @@ namespace FSFOV3.Tests
                 (byte)Keys.NumPad0, 2, 1, 0, (byte)Keys.V, 2, 1, 0 }, Sim.Peek(0xF000, 16));
             Sim.Poke(0xF007, new byte[] { 1 });                               // press Ctrl+Num3 and Ctrl+V
             Sim.Poke(0xF00F, new byte[] { 1 });
-            Tick(form);
+            Sim.Tick(form);
             Assert.Equal(1, ChkLstFlows.flightPhase);
             Assert.Equal("BEFORE START CHECKLIST", Sim.Field<TextBox>(form, "txtCoPilotPhase").Text);
             Assert.Equal(0, Sim.Peek(0xF007, 1)[0]);
-            Tick(form);
+            Sim.Tick(form);
             Assert.Equal(8832, BitConverter.ToInt16(Sim.Peek(0x34E, 2), 0));
             Sim.Close(form);
             DropKeyHandlers();
@@ -466,12 +461,12 @@ namespace FSFOV3.Tests
             Sim.Poke(0x366, (short)1);
             Connect(form);
             ChkLstFlows.flightPhase = 2;
-            Tick(form);
+            Sim.Tick(form);
             Assert.Equal(2, ChkLstFlows.flightPhase);
             Assert.Equal("COPILOT START ENGINE", phase.Text);
 
             Sim.Poke(0x609, (short)5);                                       // turboprop
-            Tick(form);
+            Sim.Tick(form);
             Assert.Equal(3, ChkLstFlows.flightPhase);
             Assert.Equal("AFTER START CHECKLIST", phase.Text);
             Sim.Close(form);

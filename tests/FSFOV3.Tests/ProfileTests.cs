@@ -136,10 +136,8 @@ namespace FSFOV3.Tests
         /// <summary>Puts the options back to their start (0, no simulator), as other tests expect.</summary>
         static void ClearProfile()
         {
-            foreach (FieldInfo f in typeof(UserCfgs).GetFields().Where(f => f.FieldType == typeof(int)))
-                f.SetValue(null, 0);
+            Sim.ResetOptions();
             VirtualCoPilot.copilotON_OFF = 0;
-            UserCfgs.fltSimDir = "";
         }
 
         static IEnumerable<Control> All(Control c) =>

@@ -28,8 +28,7 @@ namespace FSFOV3.Tests
         /// </summary>
         public static void Fresh()
         {
-            foreach (FieldInfo option in typeof(UserCfgs).GetFields(BindingFlags.Static | BindingFlags.Public))
-                option.SetValue(null, option.FieldType == typeof(int) ? (object)0 : "");
+            ResetOptions();
             if (FSUIPCConnection.IsOpen)
                 FSUIPCConnection.Close();
             Utility.GetMainDirectory();
@@ -43,6 +42,16 @@ namespace FSFOV3.Tests
             File.WriteAllBytes(MemFile, new byte[0x10000]);
             Environment.SetEnvironmentVariable("FSUIPC_SIM", MemFile);
         }
+
+        /// <summary>Every profile option back to its start: 0, and no simulator folder.</summary>
+        public static void ResetOptions()
+        {
+            foreach (FieldInfo option in typeof(UserCfgs).GetFields(BindingFlags.Static | BindingFlags.Public))
+                option.SetValue(null, option.FieldType == typeof(int) ? (object)0 : "");
+        }
+
+        /// <summary>One poll of the main window.</summary>
+        public static void Tick(MainForm form) => Call(form, "fltsimtimer_Tick", null, EventArgs.Empty);
 
         /// <summary>A fresh start of the main window, with a saved default profile or none.</summary>
         public static MainForm OpenMain(bool profile = true)
