@@ -42,12 +42,12 @@ namespace FSUIPC
 
         public void CheckForInput()
         {
+            byte[] table = FSUIPCConnection.Read(HotKeyTable, ids.Count * 4);
             for (int slot = 0; slot < ids.Count; slot++)
             {
-                int pressed = HotKeyTable + slot * 4 + 3;
-                if (FSUIPCConnection.Read(pressed, 1)[0] == 0)
+                if (table[slot * 4 + 3] == 0)
                     continue;
-                FSUIPCConnection.Write(pressed, new byte[] { 0 });
+                FSUIPCConnection.Write(HotKeyTable + slot * 4 + 3, new byte[] { 0 });
                 KeyPressed?.Invoke(this, new UserInputKeyEventArgs(ids[slot]));
             }
         }
