@@ -427,7 +427,7 @@ namespace FSFOV3
                     FlightSimValues.slewMode.Value = 0;
                     FSUIPCConnection.Process();
                     FlightSimValues.sendControl.Value = FlightSimValues.REFRESH_SCENERY;
-                    FSUIPCConnection.Process();
+                    FSUIPCConnection.Process("sendControl");
                     fltsimtimer.Enabled = true;
                 }
             }

@@ -1236,7 +1236,7 @@ namespace FSFOV3.Classes
             {
                 FlightSimValues.transponder.Value = 8704;
             }
-            if (chkLstItem == "spdBrkArmd")
+            if (chkLstItem == "spdBrk")
             {
                 FlightSimValues.armSpoiler.Value = value;
             }

@@ -136,6 +136,7 @@ namespace FSFOV3.Tests
             Assert.InRange(BitConverter.ToInt64(Sim.Peek(0x560, 8), 0), (1L << 50) - 1000, (1L << 50) + 1000);
             Assert.Equal(123456789L, BitConverter.ToInt64(Sim.Peek(0x570, 8), 0));
             Assert.Equal(9000u, BitConverter.ToUInt32(Sim.Peek(0x580, 4), 0));
+            Assert.Equal(65562, BitConverter.ToInt32(Sim.Peek(0x3110, 4), 0)); // scenery refresh
             Close(main, brief);
         }
 

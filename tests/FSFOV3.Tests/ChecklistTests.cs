@@ -252,6 +252,33 @@ namespace FSFOV3.Tests
         }
 
         /// <summary>
+        /// With Configs Chklst on, the copilot arms the jet's speedbrake in the Landing checklist,
+        /// where the check reads it, and the checklist goes on.
+        /// </summary>
+        [Fact]
+        public void J21_JetLanding_CopilotArmsSpeedBrake()
+        {
+            var form = Online();
+            try
+            {
+                ChkLstFlows.copilotPerformChkLst = 1;
+                ChkLstFlows.flightPhase = 7;
+                Sim.Poke(0x609, (short)1);             // jet, in the air
+                Sim.Poke(0x78C, 1);                    // spoilers available, disarmed
+                Sim.Poke(0xBE8, 16383);                // gear down
+                Sim.Poke(0xBDC, 16383);                // landing flaps
+                Sim.Tick(form);
+
+                Start(form);
+                Assert.True(Finished());
+                FSUIPCConnection.Process();
+                Assert.True(ChkLstFlows.lndgChkLst);
+                Assert.Equal(1, Int(0xBCC));
+            }
+            finally { Done(form); }
+        }
+
+        /// <summary>
         /// With Configs Chklst off, a turboprop's checklist waits at an item the captain has not
         /// set, and goes on once it is. The shutdown checklist waits likewise; it ends by starting
         /// the program anew and exiting this process, so here Stop ends it before that step.
