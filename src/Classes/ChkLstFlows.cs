@@ -962,6 +962,7 @@ namespace FSFOV3.Classes
             if (chkLstItem == "spdBrk")
             {
                 FlightSimValues.spoilerPos.Value = 0;
+                FlightSimValues.armSpoiler.Value = value;
             }
             if (chkLstItem == "fuelPmps")
             {
@@ -1235,10 +1236,6 @@ namespace FSFOV3.Classes
             if (chkLstItem == "xpndr2" && value == 1 && FlightSimValues.transponder.Value == 4608)
             {
                 FlightSimValues.transponder.Value = 8704;
-            }
-            if (chkLstItem == "spdBrk")
-            {
-                FlightSimValues.armSpoiler.Value = value;
             }
             if (chkLstItem == "yawDmp")
             {
