@@ -189,11 +189,14 @@ namespace FSFOV3.Classes
                 foreach (FsPayloadStation station in AcftData.payloadStations)
                 {
                     double writeBack = 0;
+                    double payload = Convert.ToDouble(AcftData.payloadWeight);
                     // Each station keeps its share of the current payload, scaled to the requested
                     // total. For example, a 400 lb station out of a 2000 payload with 3000
-                    // requested becomes 600.
-                    writeBack = (station.WeightLbs / Convert.ToDouble(AcftData.payloadWeight))
-                        * AcftData.requestedPayload;
+                    // requested becomes 600. With no payload aboard, the request (kg written as
+                    // lb) is split evenly over the stations.
+                    writeBack = payload == 0
+                        ? AcftData.requestedPayload * (massUnit == 1 ? 2.20462 : 1) / AcftData.payloadStations.Count
+                        : (station.WeightLbs / payload) * AcftData.requestedPayload;
                     station.WeightLbs = writeBack;
                     FSUIPCConnection.PayloadServices.WriteChanges();
                 }
@@ -231,7 +234,7 @@ namespace FSFOV3.Classes
              
             //Front Wings
 
-            if ((fwdLFuelTank.CapacityLbs != 0) && (fwdLFuelTank.CapacityLbs != 0)  )
+            if ((fwdLFuelTank.CapacityLbs != 0) && (fwdRFuelTank.CapacityLbs != 0)  )
             {
                 // If the request fits in the pair, it is split evenly and every later tank is
                 // emptied. For example, 10000 lb with two 8000 lb tanks gives 5000 in each.

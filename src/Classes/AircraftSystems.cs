@@ -215,10 +215,13 @@ namespace FSFOV3.Classes
                 Thread.Sleep(500);
                 overSpdFlag = overSpdFlag + 1;
 
-                // After 25 warning passes the sim's overspeed flag is written back to 0. The
-                // counter is cleared only by ResetAcftSysClassFlags.
+                // After 25 warning passes the sim's overspeed flag is written back to 0, and the
+                // counter starts again for the next overspeed.
                 if (overSpdFlag == 25)
+                {
                     FlightSimValues.overSpdWarn.Value = 0;
+                    overSpdFlag = 0;
+                }
             }
         }
 

@@ -1652,7 +1652,8 @@ namespace FSFOV3.Classes
                             VirtualCoPilot.FltDeckAnnouncements(6);
                         }
                         break;
-                    // Engine start does not call ChkLstPostActions. It advances flightPhase itself
+                    // Engine start does not call ChkLstPostActions. It sets flightPhase to After
+                    // Start itself (the poll may already have set it once the engines were stable)
                     // and drops the thread flag, so After Start (phase 3) waits for its own
                     // trigger.
                     case 2: //engine start
@@ -1804,13 +1805,12 @@ namespace FSFOV3.Classes
                             }
                             if (FlightSimValues.eng2CombustionFlag.Value == 0)
                             {
+                                x = 0;
                                 MainForm.chkLstMsgs = "STARTING ENG 2";
                                 Utility.SoundPlayerFunction("FO\\strtEng2.wav");
                                 Thread.Sleep(2000);
                                 FlightSimValues.eng2Starter.Value = 1;
                                 Thread.Sleep(3000);
-                                // In this branch x is not reset before the N2 wait, so its timeout
-                                // counts on from the value left by the previous engine.
                                 while (FlightSimValues.eng2N2.Value < 18)
                                 {
                                     x += 1;
@@ -1844,17 +1844,26 @@ namespace FSFOV3.Classes
                                 Thread.Sleep(2000);
                                 FlightSimValues.eng4Starter.Value = 1;
                                 Thread.Sleep(3000);
-                                // These waits for engine 4 have no pass limit, unlike the other
-                                // engines. They end only when the sim reports the value.
+                                // The N2 wait polls every 500 ms, so 90 passes allow about 45 s.
                                 while (FlightSimValues.eng4N2.Value < 18)
                                 {
+                                    x += 1;
                                     Thread.Sleep(500);
+                                    if (x >= 90)
+                                    {
+                                        break;
+                                    }
                                 }
                                 x = 0;
                                 FlightSimValues.eng4FuelCtrlSwitch.Value = 1;
                                 while (FlightSimValues.eng4CombustionFlag.Value == 0)
                                 {
+                                    x += 1;
                                     Thread.Sleep(1000);
+                                    if (x >= 45)
+                                    {
+                                        break;
+                                    }
                                 }
                                 Thread.Sleep(10000);
                             }
@@ -1890,6 +1899,7 @@ namespace FSFOV3.Classes
                             }
                             if (FlightSimValues.eng2CombustionFlag.Value == 0)
                             {
+                                x = 0;
                                 MainForm.chkLstMsgs = "STARTING ENG 2";
                                 Utility.SoundPlayerFunction("FO\\strtEng2.wav");
                                 Thread.Sleep(2000);
@@ -1950,7 +1960,7 @@ namespace FSFOV3.Classes
                         }
                         MainForm.chkLstMsgs = "Wait for Engines to Stabilize";
                         Utility.FltSimMsgForce("Wait for Engines to Stabilize");
-                        flightPhase += 1;
+                        flightPhase = 3;
                         copilotThreadActive = false;
                         break;
                     case 3: //after start

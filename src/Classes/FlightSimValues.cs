@@ -259,7 +259,7 @@ namespace FSFOV3.Classes
         /// <summary>
         /// Engine 3 throttle, Int16, same range as engine 1.
         /// </summary>
-        public static Offset<Int16> eng3Throttle = new Offset<Int16>(0x9CA);
+        public static Offset<Int16> eng3Throttle = new Offset<Int16>(0x9BC);
         /// <summary>
         /// Engine 4 throttle, Int16, same range as engine 1.
         /// </summary>
@@ -362,11 +362,11 @@ namespace FSFOV3.Classes
         /// <summary>
         /// double
         /// </summary>
-        public static Offset<Double> eng2N2 = new Offset<Double>(0x2118);
+        public static Offset<Double> eng2N2 = new Offset<Double>(0x2108);
         /// <summary>
         /// double
         /// </summary>
-        public static Offset<Double> eng3N2 = new Offset<Double>(0x2218);
+        public static Offset<Double> eng3N2 = new Offset<Double>(0x2208);
         /// <summary>
         /// double
         /// </summary>

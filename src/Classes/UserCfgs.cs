@@ -178,9 +178,10 @@ namespace FSFOV3.Classes
             {
                 foreach (string line in Utility.retrieveFile(Utility.mainDir + "\\user.cfg"))
                 {
-                    // "key=value" splits into {key, value}. For a header such as "[SOPS]" the key
-                    // is the whole line and matches no setting.
-                    string[] setting = line.Split('=');
+                    // "key=value" splits at the first "=" into {key, value}, so a value may hold
+                    // "=". For a header such as "[SOPS]" the key is the whole line and matches no
+                    // setting.
+                    string[] setting = line.Split(new[] { '=' }, 2);
                     if (String.Equals(setting[0], "accelHt") && setting[1] != null)
                     {
                         // Convert.ToInt32 throws FormatException on non-numeric text, including an

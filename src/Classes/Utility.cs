@@ -24,6 +24,7 @@ namespace FSFOV3.Classes
         public static bool soundThreadActive;
         public static int pause;
         public static bool error;
+        private static readonly Random random = new Random();
 
         #region File Reading and Writing
 
@@ -186,18 +187,18 @@ namespace FSFOV3.Classes
         }
 
         /// <summary>
-        /// A missing file returns the literal text "error", which callers must compare against.
-        /// Each call seeds a new Random from the clock.
+        /// A missing or empty file returns the literal text "error", which callers must compare
+        /// against.
         /// </summary>
         public static string ReadRandomLine(string path)
         {
             if (File.Exists(path))
             {
                 string[] lines = File.ReadAllLines(path);
+                if (lines.Length == 0)
+                    return "error";
 
-                var rand = new Random();
-
-                var nextquote = rand.Next(0, lines.Length);
+                var nextquote = RandomNbrGenerated(0, lines.Length);
 
                 return lines[nextquote];
             }
@@ -474,9 +475,10 @@ namespace FSFOV3.Classes
                 sound.Play();
             }
 
-            soundThreadActive = false;
-            // Clears pause so the next sound has no delay unless the caller sets one again.
+            // Clears pause so the next sound has no delay unless the caller sets one again. It is
+            // cleared before the flag, so a pause set for the next sound is not lost.
             pause = 0;
+            soundThreadActive = false;
         }
 
         /// <summary>
@@ -532,6 +534,8 @@ namespace FSFOV3.Classes
             {
                 Console.WriteLine("WARNING: SIM RATE IS AT ");
 
+                // The last message's offsets are dropped first, so the group does not grow.
+                FSUIPCConnection.DeleteGroup("SendMessage");
                 // The text offset is 128 bytes long, so longer messages do not fit in full.
                 Offset<string> offsetString = new Offset<string>("SendMessage", 0x3380, 128, true);//value, time
                 Offset<short> offsetShort = new Offset<short>("SendMessage", 0x32FA, true);
@@ -557,6 +561,7 @@ namespace FSFOV3.Classes
                 {
                     Console.WriteLine("WARNING: SIM RATE IS AT ");
 
+                    FSUIPCConnection.DeleteGroup("SendMessage");
                     Offset<string> offsetString = new Offset<string>("SendMessage", 0x3380, 128, true);//value, time
                     Offset<short> offsetShort = new Offset<short>("SendMessage", 0x32FA, true);
 
@@ -973,11 +978,13 @@ namespace FSFOV3.Classes
 
 
         /// <summary>
-        /// max is exclusive, so (1, 6) returns 1 to 5.
+        /// max is exclusive, so (1, 6) returns 1 to 5. One generator serves every call, so calls in
+        /// quick succession do not share a clock seed.
         /// </summary>
         public static int RandomNbrGenerated(int min, int max)
         {
-            return new Random().Next(min, max);
+            lock (random)
+                return random.Next(min, max);
         }
 
         /// <summary>

@@ -581,7 +581,8 @@ namespace FSFOV3.Classes
                 // written stops a second step before the sim reports the new position.
                 if (acftAirSpd < flapsApprSpdExt && acftflaps < 16001 && acftflaps != flapsPosApprFlag)
                 {
-                    flapsCtrAppr++;
+                    // Steps on from the detent the flaps are at, so flaps already set are kept.
+                    flapsCtrAppr = Math.Max(flapsCtrAppr, acftflaps / (16383 / totalFlaps)) + 1;
                     int flapIncr = 16383 / totalFlaps;
                     FlightSimValues.flapPosn.Value = flapIncr * flapsCtrAppr;
                     Utility.SoundPlayerFunction("FO\\spdChk.wav");

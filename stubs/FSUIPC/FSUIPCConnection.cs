@@ -69,6 +69,12 @@ namespace FSUIPC
                         offset.Exchange(mem);
         }
 
+        /// <summary>Forgets every offset of the group; they are no longer exchanged.</summary>
+        public static void DeleteGroup(string group)
+        {
+            OffsetBase.Delete(group);
+        }
+
         internal static byte[] Read(int address, int length)
         {
             lock (fileLock)

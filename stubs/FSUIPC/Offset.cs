@@ -34,6 +34,12 @@ namespace FSUIPC
                 return all.FindAll(o => o.group == group);
         }
 
+        internal static void Delete(string group)
+        {
+            lock (all)
+                all.RemoveAll(o => o.group == group);
+        }
+
         /// <summary>
         /// Writes the value when it was set (or, for a BitArray, changed in place) since the last
         /// exchange; otherwise reads it back unless the offset is write-only. The lock keeps a

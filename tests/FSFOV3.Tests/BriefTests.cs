@@ -167,6 +167,11 @@ namespace FSFOV3.Tests
             AcftData.WritePayLoad();
             Assert.InRange(Double(0xF120), 440.0, 442.0);   // 200 kg
             Assert.InRange(Double(0xF128), 1762.0, 1766.0); // 800 kg
+            // With no payload aboard, the request is split evenly over the stations.
+            Sim.Poke(0xF120, 0d);
+            Sim.Poke(0xF128, 0d);
+            AcftData.WritePayLoad();
+            Assert.Equal(new[] { 1102.31, 1102.31 }, new[] { Double(0xF120), Double(0xF128) }.Select(w => Math.Round(w, 2)));
             AcftData.massUnit = 0;
             FSUIPCConnection.Close();
         }

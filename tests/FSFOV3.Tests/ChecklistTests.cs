@@ -228,6 +228,7 @@ namespace FSFOV3.Tests
                 Sim.Poke(0x354, (short)4608);          // transponder 1200
                 Sim.Poke(0x34A0, 1013.25);             // sea-level pressure
                 Sim.Poke(0x88C, (short)8000);          // throttle 1 forward
+                Sim.Poke(0x9BC, (short)8000);          // throttle 3 forward
                 Sim.Poke(0x3590, 1);                   // fuel control 1 on
                 Sim.Tick(form);
 
@@ -245,8 +246,58 @@ namespace FSFOV3.Tests
                 Assert.Equal(32767, Short(0xBC8));
                 Assert.Equal(16383, Int(0xBE8));       // gear down
                 Assert.Equal(0, Short(0x88C));
+                Assert.Equal(0, Short(0x9BC));
                 Assert.Equal(0, Int(0x3590));
                 Assert.Equal(0, Sim.Peek(0x3367, 1)[0]);
+            }
+            finally { Done(form); }
+        }
+
+        /// <summary>
+        /// The copilot's engine start opens an engine's fuel once its own N2 passes 18, and goes
+        /// on when engine 4 of four never spools up. The twin's start ends in After Start, also
+        /// when the poll has found the engines stable first; the others are stopped once the fuel
+        /// opens.
+        /// </summary>
+        [Fact]
+        public void J21_EngineStart_FuelOpensAtEachEnginesN2_Engine4WaitEnds()
+        {
+            var form = Online();
+            try
+            {
+                // engines, the unlit engine's combustion flag, its N2 (none: stays 0), its fuel control
+                foreach (int[] c in new[] {
+                    new[] { 2, 0x92C, 0x2108, 0x3594, 15000 },
+                    new[] { 3, 0x9C4, 0x2208, 0x3598, 15000 },
+                    new[] { 4, 0xA5C, 0, 0x359C, 60000 } })
+                {
+                    File.WriteAllBytes(Sim.MemFile, new byte[0x10000]);
+                    Sim.Poke(0x366, (short)1);
+                    Sim.Poke(0x609, (short)1);
+                    Sim.Poke(0xAEC, (short)c[0]);
+                    foreach (int lit in new[] { 0x894, 0x92C, 0x9C4 })
+                        if (lit != c[1])
+                            Sim.Poke(lit, (short)1);
+                    if (c[2] != 0)
+                        Sim.Poke(c[2], 20.0);
+                    ChkLstFlows.flightPhase = 2;
+                    VirtualCoPilot.afterEngStartSeqFlag = 0;
+                    Sim.Tick(form);
+
+                    Start(form);
+                    Assert.True(Until(() => { FSUIPCConnection.Process(); return Int(c[3]) == 1; }, c[4]));
+                    if (c[0] == 2)
+                    {
+                        Captain(c[1], BitConverter.GetBytes((short)1));
+                        Sim.Tick(form);
+                        Assert.True(Finished());
+                        Assert.Equal(3, ChkLstFlows.flightPhase);
+                    }
+                    MainForm.thirdPtyAcftThread.Abort();
+                    Assert.True(MainForm.thirdPtyAcftThread.Join(5000));
+                    ChkLstFlows.copilotThreadActive = false;
+                    FSUIPCConnection.Process();
+                }
             }
             finally { Done(form); }
         }

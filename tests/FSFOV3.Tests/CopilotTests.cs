@@ -302,6 +302,11 @@ namespace FSFOV3.Tests
                 Assert.Equal(step[2], Sent(0xBDC));
             }
             Assert.Equal(188, VirtualCoPilot.flapsApprSpdExt); // lowered by 4 steps left x 3 kts
+            // Flaps the pilot set further are extended on from, not retracted.
+            Sim.Poke(0xBDC, 9828);
+            Air(2700, 180);
+            Tick(form);
+            Assert.Equal(13104, Sent(0xBDC));
             Sim.Close(form);
         }
 
