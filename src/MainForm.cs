@@ -255,8 +255,9 @@ namespace FSFOV3
             if (ChkLstFlows.flightPhase == 2)
             {
                 SetCoPilotPhase("COPILOT START ENGINE", Convert.ToBoolean(VirtualCoPilot.afterEngStartSeqFlag));
-                // Phase 2 is skipped when engines are already running.
-                if (FlightSimValues.engType1Jet5Turbo.Value > 1)
+                // Phase 2 is skipped when engines are already running (lit and stable) and no
+                // flow is starting them.
+                if (VirtualCoPilot.afterEngStartSeqFlag == 1 && !ChkLstFlows.copilotThreadActive)
                     ChkLstFlows.flightPhase++; //normally done in AfterEngStartSeq(), but does not fire if flight is already loaded with engines on.
             }
             if (ChkLstFlows.flightPhase == 3)
@@ -376,8 +377,8 @@ namespace FSFOV3
                 if (Utility.YesorNoMessage("Are you sure you want to exit FSFO?"))
                 {
                     UserCfgs.WriteCurrentVer();
-                    Environment.Exit(-1);
                     CloseFSUIPC();
+                    Environment.Exit(-1);
                 }
                 else
                 {
@@ -877,6 +878,10 @@ namespace FSFOV3
             catch (Exception)
             {
                 fltsimtimer.Stop();
+                // The connection is closed as well, so the form shows offline and Connect opens
+                // it anew.
+                CloseFSUIPC();
+                ConfigureForm();
             }
         }
 

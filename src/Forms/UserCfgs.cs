@@ -392,10 +392,11 @@ namespace FSFOV3.Forms
                     break;
                 
                 // Checking option 1 unchecks option 2 so the two boxes act as one exclusive
-                // choice. Unchecking option 2 runs its own handler in turn.
+                // choice. Unchecking option 2 runs its own handler in turn, which stores 0, so
+                // option 1 is stored after it.
                 case 1: 
-                    Classes.UserCfgs.fltDeckAnncOpt = 1;
                     chkFltDeckMsg2.CheckState = CheckState.Unchecked;
+                    Classes.UserCfgs.fltDeckAnncOpt = 1;
                     break;
             }
         }
@@ -413,10 +414,10 @@ namespace FSFOV3.Forms
                     break;
                 
                 // This mirrors option 1: checking option 2 unchecks option 1, and option 1's
-                // handler then runs.
+                // handler then runs before option 2 is stored.
                 case 1: 
-                    Classes.UserCfgs.fltDeckAnncOpt = 2;
                     chkFltDeckMsg1.CheckState = CheckState.Unchecked;
+                    Classes.UserCfgs.fltDeckAnncOpt = 2;
                     break;
             }
         }
@@ -926,6 +927,7 @@ namespace FSFOV3.Forms
             Process MakeRwys = Process.Start(MakeRwysInfo);
             // wait for the processs to exit
             MakeRwys.WaitForExit();
+            MakeRwys.Dispose();
             // This runs only after the tool has exited, so runways.xml is complete before it is
             // copied.
             RunwaysXML();

@@ -454,10 +454,10 @@ namespace FSFOV3.Tests
         [Fact]
         public void ConfigureForm_PhaseSkip_EngineStart()
         {
-            // The skip follows the engine type (0x609) above 1, not whether engines run.
+            // The skip follows whether the engines run (lit and stable), not the engine type.
             var form = Open();
             var phase = Sim.Field<TextBox>(form, "txtCoPilotPhase");
-            Sim.Poke(0x609, (short)1);                                       // jet
+            Sim.Poke(0x609, (short)5);                                       // turboprop, engines off
             Sim.Poke(0x366, (short)1);
             Connect(form);
             ChkLstFlows.flightPhase = 2;
@@ -465,10 +465,11 @@ namespace FSFOV3.Tests
             Assert.Equal(2, ChkLstFlows.flightPhase);
             Assert.Equal("COPILOT START ENGINE", phase.Text);
 
-            Sim.Poke(0x609, (short)5);                                       // turboprop
+            VirtualCoPilot.afterEngStartSeqFlag = 1;                         // engines running
             Sim.Tick(form);
             Assert.Equal(3, ChkLstFlows.flightPhase);
             Assert.Equal("AFTER START CHECKLIST", phase.Text);
+            VirtualCoPilot.afterEngStartSeqFlag = 0;
             Sim.Close(form);
         }
     }

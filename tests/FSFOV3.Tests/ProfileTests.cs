@@ -40,6 +40,18 @@ namespace FSFOV3.Tests
                 Assert.Contains("retractFlapsNM=" + UserCfgs.extendFlapsAGL, cfg);
                 Assert.Contains("genVatsimMsgs=" + UserCfgs.setXpndrAfterStart, cfg);
             }
+            // The two flight deck message options exclude each other; the one checked is kept.
+            var options = Open(main);
+            var option1 = Sim.Field<CheckBox>(options, "chkFltDeckMsg1");
+            var option2 = Sim.Field<CheckBox>(options, "chkFltDeckMsg2");
+            option2.Checked = true;
+            option1.Checked = true;
+            Assert.False(option2.Checked);
+            Assert.Equal(1, UserCfgs.fltDeckAnncOpt);
+            option2.Checked = true;
+            Assert.False(option1.Checked);
+            Assert.Equal(2, UserCfgs.fltDeckAnncOpt);
+            options.Dispose();
             ClearProfile();
             Sim.Close(main);
         }
