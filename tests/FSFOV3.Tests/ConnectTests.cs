@@ -17,6 +17,7 @@ namespace FSFOV3.Tests
             Sim.Poke(0x2BC, 32000);        // IAS 250 kts
             Sim.Poke(0x366, (short)1);     // on the ground
             FlightInfo.fltPlanPath = "C:\\plans\\KJFK-KBOS.pln";
+            FlightInfo.distanceToAiport = 0;  // an earlier test in the air may have left one
 
             Sim.Call(form, "btnConnect_Click", null, EventArgs.Empty);
             Assert.True(Sim.Field<Timer>(form, "fltsimtimer").Enabled);
