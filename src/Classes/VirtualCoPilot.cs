@@ -581,9 +581,9 @@ namespace FSFOV3.Classes
                 // written stops a second step before the sim reports the new position.
                 if (acftAirSpd < flapsApprSpdExt && acftflaps < 16001 && acftflaps != flapsPosApprFlag)
                 {
-                    // Steps on from the detent the flaps are at, so flaps already set are kept.
-                    flapsCtrAppr = Math.Max(flapsCtrAppr, acftflaps / (16383 / totalFlaps)) + 1;
                     int flapIncr = 16383 / totalFlaps;
+                    // Steps on from the detent the flaps are at, so flaps already set are kept.
+                    flapsCtrAppr = Math.Max(flapsCtrAppr, acftflaps / flapIncr) + 1;
                     FlightSimValues.flapPosn.Value = flapIncr * flapsCtrAppr;
                     Utility.SoundPlayerFunction("FO\\spdChk.wav");
                     // After each step the trigger speed is lowered by the detents still left,

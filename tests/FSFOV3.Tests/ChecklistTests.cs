@@ -39,17 +39,27 @@ namespace FSFOV3.Tests
             return form;
         }
 
-        /// <summary>Ends any flow thread (as Stop does), writes what it set, and closes.</summary>
-        static void Done(MainForm form)
+        /// <summary>
+        /// Ends any flow thread (as Stop does) and writes what it set; false if it did not end.
+        /// </summary>
+        static bool EndFlow()
         {
             Thread flow = MainForm.thirdPtyAcftThread;
+            bool ended = true;
             if (flow != null && flow.IsAlive)
             {
                 flow.Abort();
-                flow.Join(5000);
+                ended = flow.Join(5000);
             }
             ChkLstFlows.copilotThreadActive = ChkLstFlows.clockFired = false;
             FSUIPCConnection.Process();
+            return ended;
+        }
+
+        /// <summary>Ends any flow thread and closes.</summary>
+        static void Done(MainForm form)
+        {
+            EndFlow();
             Sim.Close(form);
         }
 
@@ -293,10 +303,7 @@ namespace FSFOV3.Tests
                         Assert.True(Finished());
                         Assert.Equal(3, ChkLstFlows.flightPhase);
                     }
-                    MainForm.thirdPtyAcftThread.Abort();
-                    Assert.True(MainForm.thirdPtyAcftThread.Join(5000));
-                    ChkLstFlows.copilotThreadActive = false;
-                    FSUIPCConnection.Process();
+                    Assert.True(EndFlow());
                 }
             }
             finally { Done(form); }
