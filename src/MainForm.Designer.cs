@@ -46,7 +46,7 @@ namespace FSFOV3
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.txtCoPilotPhase = new System.Windows.Forms.TextBox();
-            this.btnOpenBrf = new System.Windows.Forms.Button();
+            this.btnProfile = new System.Windows.Forms.Button();
             this.btnGenVatSimMsg = new System.Windows.Forms.Button();
             this.btnPrevCopilotActs = new System.Windows.Forms.Button();
             this.btnNextCopilotActs = new System.Windows.Forms.Button();
@@ -64,9 +64,9 @@ namespace FSFOV3
             this.btnNavSel = new System.Windows.Forms.Button();
             this.btnConnect = new System.Windows.Forms.Button();
             this.cntDownTimer = new System.Windows.Forms.Timer(this.components);
-            this.btnCallVspds = new System.Windows.Forms.Button();
+            this.btnCopilotPerformChkLst = new System.Windows.Forms.Button();
             this.btnCargoFlt = new System.Windows.Forms.Button();
-            this.btnMngMCP = new System.Windows.Forms.Button();
+            this.btnStartAPU = new System.Windows.Forms.Button();
             this.toolStrip2.SuspendLayout();
             this.panelTop.SuspendLayout();
             this.SuspendLayout();
@@ -193,21 +193,21 @@ namespace FSFOV3
             this.txtCoPilotPhase.TabIndex = 282;
             this.txtCoPilotPhase.Text = "Pre Flight Flow";
             // 
-            // btnOpenBrf
+            // btnProfile
             // 
-            this.btnOpenBrf.BackColor = System.Drawing.SystemColors.WindowFrame;
-            this.btnOpenBrf.FlatAppearance.BorderColor = System.Drawing.SystemColors.ControlLight;
-            this.btnOpenBrf.FlatAppearance.BorderSize = 0;
-            this.btnOpenBrf.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.btnOpenBrf.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnOpenBrf.ForeColor = System.Drawing.Color.White;
-            this.btnOpenBrf.Location = new System.Drawing.Point(4, 3);
-            this.btnOpenBrf.Name = "btnOpenBrf";
-            this.btnOpenBrf.Size = new System.Drawing.Size(55, 21);
-            this.btnOpenBrf.TabIndex = 283;
-            this.btnOpenBrf.Text = "Profile";
-            this.btnOpenBrf.UseVisualStyleBackColor = false;
-            this.btnOpenBrf.Click += new System.EventHandler(this.btnOpenBrf_Click);
+            this.btnProfile.BackColor = System.Drawing.SystemColors.WindowFrame;
+            this.btnProfile.FlatAppearance.BorderColor = System.Drawing.SystemColors.ControlLight;
+            this.btnProfile.FlatAppearance.BorderSize = 0;
+            this.btnProfile.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.btnProfile.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnProfile.ForeColor = System.Drawing.Color.White;
+            this.btnProfile.Location = new System.Drawing.Point(4, 3);
+            this.btnProfile.Name = "btnProfile";
+            this.btnProfile.Size = new System.Drawing.Size(55, 21);
+            this.btnProfile.TabIndex = 283;
+            this.btnProfile.Text = "Profile";
+            this.btnProfile.UseVisualStyleBackColor = false;
+            this.btnProfile.Click += new System.EventHandler(this.btnProfile_Click);
             // 
             // btnGenVatSimMsg
             // 
@@ -299,7 +299,7 @@ namespace FSFOV3
             this.btnMngFlaps.TabIndex = 288;
             this.btnMngFlaps.Text = "Flaps";
             this.btnMngFlaps.UseVisualStyleBackColor = false;
-            this.btnMngFlaps.Click += new System.EventHandler(this.btnAutoStartChkLstFlows_Click);
+            this.btnMngFlaps.Click += new System.EventHandler(this.btnMngFlaps_Click);
             this.btnMngFlaps.Paint += new System.Windows.Forms.PaintEventHandler(this.btnMngFlaps_Paint);
             // 
             // panelTop
@@ -310,7 +310,7 @@ namespace FSFOV3
             this.panelTop.Controls.Add(this.btnExit);
             this.panelTop.Controls.Add(this.btnMin);
             this.panelTop.Controls.Add(this.btnRefresh);
-            this.panelTop.Controls.Add(this.btnOpenBrf);
+            this.panelTop.Controls.Add(this.btnProfile);
             this.panelTop.Controls.Add(this.btnGenVatSimMsg);
             this.panelTop.Controls.Add(this.lblAcftType);
             this.panelTop.Dock = System.Windows.Forms.DockStyle.Top;
@@ -428,7 +428,7 @@ namespace FSFOV3
             this.btnSysOnOff.Text = "Systems";
             this.btnSysOnOff.UseVisualStyleBackColor = false;
             this.btnSysOnOff.Click += new System.EventHandler(this.btnSysOnOff_Click);
-            this.btnSysOnOff.Paint += new System.Windows.Forms.PaintEventHandler(this.btnMngGear_Paint);
+            this.btnSysOnOff.Paint += new System.Windows.Forms.PaintEventHandler(this.btnSysOnOff_Paint);
             // 
             // btnNavSel
             // 
@@ -468,21 +468,21 @@ namespace FSFOV3
             this.cntDownTimer.Interval = 1000;
             this.cntDownTimer.Tick += new System.EventHandler(this.cntDownTimer_Tick);
             // 
-            // btnCallVspds
+            // btnCopilotPerformChkLst
             // 
-            this.btnCallVspds.BackColor = System.Drawing.SystemColors.WindowFrame;
-            this.btnCallVspds.FlatAppearance.BorderColor = System.Drawing.SystemColors.ControlLight;
-            this.btnCallVspds.FlatAppearance.BorderSize = 0;
-            this.btnCallVspds.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnCallVspds.ForeColor = System.Drawing.Color.White;
-            this.btnCallVspds.Location = new System.Drawing.Point(163, 87);
-            this.btnCallVspds.Name = "btnCallVspds";
-            this.btnCallVspds.Size = new System.Drawing.Size(153, 22);
-            this.btnCallVspds.TabIndex = 296;
-            this.btnCallVspds.Text = "CoPilot Configs Chklst";
-            this.btnCallVspds.UseVisualStyleBackColor = false;
-            this.btnCallVspds.Click += new System.EventHandler(this.btnCallVspds_Click);
-            this.btnCallVspds.Paint += new System.Windows.Forms.PaintEventHandler(this.btnCallVspds_Paint);
+            this.btnCopilotPerformChkLst.BackColor = System.Drawing.SystemColors.WindowFrame;
+            this.btnCopilotPerformChkLst.FlatAppearance.BorderColor = System.Drawing.SystemColors.ControlLight;
+            this.btnCopilotPerformChkLst.FlatAppearance.BorderSize = 0;
+            this.btnCopilotPerformChkLst.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnCopilotPerformChkLst.ForeColor = System.Drawing.Color.White;
+            this.btnCopilotPerformChkLst.Location = new System.Drawing.Point(163, 87);
+            this.btnCopilotPerformChkLst.Name = "btnCopilotPerformChkLst";
+            this.btnCopilotPerformChkLst.Size = new System.Drawing.Size(153, 22);
+            this.btnCopilotPerformChkLst.TabIndex = 296;
+            this.btnCopilotPerformChkLst.Text = "CoPilot Configs Chklst";
+            this.btnCopilotPerformChkLst.UseVisualStyleBackColor = false;
+            this.btnCopilotPerformChkLst.Click += new System.EventHandler(this.btnCopilotPerformChkLst_Click);
+            this.btnCopilotPerformChkLst.Paint += new System.Windows.Forms.PaintEventHandler(this.btnCopilotPerformChkLst_Paint);
             // 
             // btnCargoFlt
             // 
@@ -500,21 +500,21 @@ namespace FSFOV3
             this.btnCargoFlt.Click += new System.EventHandler(this.btnCargoFlt_Click);
             this.btnCargoFlt.Paint += new System.Windows.Forms.PaintEventHandler(this.btnCargoFlt_Paint);
             // 
-            // btnMngMCP
+            // btnStartAPU
             // 
-            this.btnMngMCP.BackColor = System.Drawing.SystemColors.WindowFrame;
-            this.btnMngMCP.FlatAppearance.BorderColor = System.Drawing.SystemColors.ControlLight;
-            this.btnMngMCP.FlatAppearance.BorderSize = 0;
-            this.btnMngMCP.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnMngMCP.ForeColor = System.Drawing.Color.White;
-            this.btnMngMCP.Location = new System.Drawing.Point(208, 59);
-            this.btnMngMCP.Name = "btnMngMCP";
-            this.btnMngMCP.Size = new System.Drawing.Size(62, 22);
-            this.btnMngMCP.TabIndex = 298;
-            this.btnMngMCP.Text = "APU";
-            this.btnMngMCP.UseVisualStyleBackColor = false;
-            this.btnMngMCP.Click += new System.EventHandler(this.btnMngMCP_Click);
-            this.btnMngMCP.Paint += new System.Windows.Forms.PaintEventHandler(this.btnMngMCP_Paint);
+            this.btnStartAPU.BackColor = System.Drawing.SystemColors.WindowFrame;
+            this.btnStartAPU.FlatAppearance.BorderColor = System.Drawing.SystemColors.ControlLight;
+            this.btnStartAPU.FlatAppearance.BorderSize = 0;
+            this.btnStartAPU.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnStartAPU.ForeColor = System.Drawing.Color.White;
+            this.btnStartAPU.Location = new System.Drawing.Point(208, 59);
+            this.btnStartAPU.Name = "btnStartAPU";
+            this.btnStartAPU.Size = new System.Drawing.Size(62, 22);
+            this.btnStartAPU.TabIndex = 298;
+            this.btnStartAPU.Text = "APU";
+            this.btnStartAPU.UseVisualStyleBackColor = false;
+            this.btnStartAPU.Click += new System.EventHandler(this.btnStartAPU_Click);
+            this.btnStartAPU.Paint += new System.Windows.Forms.PaintEventHandler(this.btnStartAPU_Paint);
             // 
             // MainForm
             // 
@@ -522,9 +522,9 @@ namespace FSFOV3
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.ControlDarkDark;
             this.ClientSize = new System.Drawing.Size(480, 133);
-            this.Controls.Add(this.btnMngMCP);
+            this.Controls.Add(this.btnStartAPU);
             this.Controls.Add(this.btnCargoFlt);
-            this.Controls.Add(this.btnCallVspds);
+            this.Controls.Add(this.btnCopilotPerformChkLst);
             this.Controls.Add(this.btnConnect);
             this.Controls.Add(this.btnAutoChkLst);
             this.Controls.Add(this.btnNavSel);
@@ -569,7 +569,7 @@ namespace FSFOV3
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripTextBox txtFSFOVerNumb;
         private System.Windows.Forms.TextBox txtCoPilotPhase;
-        private System.Windows.Forms.Button btnOpenBrf;
+        private System.Windows.Forms.Button btnProfile;
         private System.Windows.Forms.Button btnGenVatSimMsg;
         private System.Windows.Forms.Button btnPrevCopilotActs;
         private System.Windows.Forms.Button btnNextCopilotActs;
@@ -589,9 +589,9 @@ namespace FSFOV3
 
         private System.Windows.Forms.Button btnAutoChkLst;
         private System.Windows.Forms.Button btnBrief;
-        private System.Windows.Forms.Button btnCallVspds;
+        private System.Windows.Forms.Button btnCopilotPerformChkLst;
         private System.Windows.Forms.Button btnCargoFlt;
-        private System.Windows.Forms.Button btnMngMCP;
+        private System.Windows.Forms.Button btnStartAPU;
 
     }
 }

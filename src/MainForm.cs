@@ -307,9 +307,9 @@ namespace FSFOV3
                 btnAutoChkLst.ForeColor = Color.LightGreen;
 
             if (UserCfgs.startAPU == 0)
-                btnMngMCP.ForeColor = Color.White;
+                btnStartAPU.ForeColor = Color.White;
             else
-                btnMngMCP.ForeColor = Color.LightGreen;
+                btnStartAPU.ForeColor = Color.LightGreen;
 
             if (UserCfgs.navOverRide == 0)
                 btnNavSel.ForeColor = Color.White;
@@ -317,9 +317,9 @@ namespace FSFOV3
                 btnNavSel.ForeColor = Color.LightGreen;
 
             if (ChkLstFlows.copilotPerformChkLst == 0)
-                btnCallVspds.ForeColor = Color.White;
+                btnCopilotPerformChkLst.ForeColor = Color.White;
             else
-                btnCallVspds.ForeColor = Color.LightGreen;
+                btnCopilotPerformChkLst.ForeColor = Color.LightGreen;
 
             if (UserCfgs.FltDeckAnnnOverRide == 0)
                 btnCargoFlt.ForeColor = Color.White;
@@ -536,7 +536,7 @@ namespace FSFOV3
             GoFwdBackFltPhase(0);
         }
 
-        private void btnOpenBrf_Click(object sender, EventArgs e)
+        private void btnProfile_Click(object sender, EventArgs e)
         {
             Form checkIfExist = Utility.IsFormAlreadyOpen(typeof(Forms.UserCfgs));
             if (checkIfExist == null)
@@ -568,10 +568,10 @@ namespace FSFOV3
         }
 
         /// <summary>
-        /// Wired to the Flaps button; it toggles mngFlaps. Every toggle handler only flips between
-        /// 0 and 1, so any other stored value makes the click do nothing.
+        /// Toggles mngFlaps. Every toggle handler only flips between 0 and 1, so any other stored
+        /// value makes the click do nothing.
         /// </summary>
-        private void btnAutoStartChkLstFlows_Click(object sender, EventArgs e)
+        private void btnMngFlaps_Click(object sender, EventArgs e)
         {
             switch (UserCfgs.mngFlaps)
             {
@@ -639,18 +639,18 @@ namespace FSFOV3
             }
         }
 
-        private void btnMngMCP_Click(object sender, EventArgs e)
+        private void btnStartAPU_Click(object sender, EventArgs e)
         {
             switch (UserCfgs.startAPU)
             {
                 case 0:
                     UserCfgs.startAPU = 1;
-                    btnMngMCP.ForeColor = Color.LightGreen;
+                    btnStartAPU.ForeColor = Color.LightGreen;
                     PlayClickSound();
                     break;
                 case 1:
                     UserCfgs.startAPU = 0;
-                    btnMngMCP.ForeColor = Color.White;
+                    btnStartAPU.ForeColor = Color.White;
                     PlayClickSound();
                     break;
             }
@@ -673,18 +673,18 @@ namespace FSFOV3
             }
         }
 
-        private void btnCallVspds_Click(object sender, EventArgs e)
+        private void btnCopilotPerformChkLst_Click(object sender, EventArgs e)
         {
             switch (ChkLstFlows.copilotPerformChkLst)
             {
                 case 0:
                     ChkLstFlows.copilotPerformChkLst = 1;
-                    btnCallVspds.ForeColor = Color.LightGreen;
+                    btnCopilotPerformChkLst.ForeColor = Color.LightGreen;
                     PlayClickSound();
                     break;
                 case 1:
                     ChkLstFlows.copilotPerformChkLst = 0;
-                    btnCallVspds.ForeColor = Color.White;
+                    btnCopilotPerformChkLst.ForeColor = Color.White;
                     PlayClickSound();
                     break;
             }
@@ -932,12 +932,12 @@ namespace FSFOV3
 
         }
 
-        private void btnMngMCP_Paint(object sender, PaintEventArgs e)
+        private void btnStartAPU_Paint(object sender, PaintEventArgs e)
         {
             var border = 4;
             if (UserCfgs.startAPU == 1)
                 border = 1;
-            ControlPaint.DrawBorder(e.Graphics, btnMngMCP.ClientRectangle,
+            ControlPaint.DrawBorder(e.Graphics, btnStartAPU.ClientRectangle,
                 SystemColors.ControlLightLight, border, ButtonBorderStyle.Outset,
                 SystemColors.ControlLightLight, border, ButtonBorderStyle.Outset,
                 SystemColors.ControlLightLight, border, ButtonBorderStyle.Outset,
@@ -945,12 +945,12 @@ namespace FSFOV3
 
         }
 
-        private void btnCallVspds_Paint(object sender, PaintEventArgs e)
+        private void btnCopilotPerformChkLst_Paint(object sender, PaintEventArgs e)
         {
             var border = 4;
             if (ChkLstFlows.copilotPerformChkLst == 1)
                 border = 1;
-            ControlPaint.DrawBorder(e.Graphics, btnCallVspds.ClientRectangle,
+            ControlPaint.DrawBorder(e.Graphics, btnCopilotPerformChkLst.ClientRectangle,
                 SystemColors.ControlLightLight, border, ButtonBorderStyle.Outset,
                 SystemColors.ControlLightLight, border, ButtonBorderStyle.Outset,
                 SystemColors.ControlLightLight, border, ButtonBorderStyle.Outset,
@@ -1023,10 +1023,7 @@ namespace FSFOV3
 
         }
 
-        /// <summary>
-        /// Paints btnSysOnOff despite its name, and follows masterSysOnOff.
-        /// </summary>
-        private void btnMngGear_Paint(object sender, PaintEventArgs e)
+        private void btnSysOnOff_Paint(object sender, PaintEventArgs e)
         {
             var border = 4;
             if (AircraftSystems.masterSysOnOff == 1)

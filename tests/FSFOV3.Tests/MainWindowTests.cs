@@ -117,7 +117,7 @@ namespace FSFOV3.Tests
             Assert.Equal(Color.LightGreen, Btn(form, "btnMngFlaps").ForeColor);
             Assert.Equal(Color.LightGreen, Btn(form, "btnAutoChkLst").ForeColor);
             Assert.Equal(Color.LightGreen, Btn(form, "btnCopilot").ForeColor);
-            Assert.Equal(Color.White, Btn(form, "btnMngMCP").ForeColor);
+            Assert.Equal(Color.White, Btn(form, "btnStartAPU").ForeColor);
             Assert.True(form.TopMost);
             Assert.Equal("Connect to Flt Sim", Text(form, "txtMsgBox"));
             Sim.Close(form);
@@ -248,11 +248,11 @@ namespace FSFOV3.Tests
             {
                 ("btnCopilot", "btnCopilot_Paint", () => VirtualCoPilot.copilotON_OFF),
                 ("btnMngFlaps", "btnMngFlaps_Paint", () => UserCfgs.mngFlaps),
-                ("btnSysOnOff", "btnMngGear_Paint", () => AircraftSystems.masterSysOnOff),
+                ("btnSysOnOff", "btnSysOnOff_Paint", () => AircraftSystems.masterSysOnOff),
                 ("btnAutoChkLst", "btnAutoChkLst_Paint", () => UserCfgs.autoChkLst),
-                ("btnMngMCP", "btnMngMCP_Paint", () => UserCfgs.startAPU),
+                ("btnStartAPU", "btnStartAPU_Paint", () => UserCfgs.startAPU),
                 ("btnNavSel", "btnNavSel_Paint", () => UserCfgs.navOverRide),
-                ("btnCallVspds", "btnCallVspds_Paint", () => ChkLstFlows.copilotPerformChkLst),
+                ("btnCopilotPerformChkLst", "btnCopilotPerformChkLst_Paint", () => ChkLstFlows.copilotPerformChkLst),
                 ("btnCargoFlt", "btnCargoFlt_Paint", () => UserCfgs.FltDeckAnnnOverRide),
             };
             foreach (var t in toggles)
