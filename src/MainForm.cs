@@ -61,14 +61,14 @@ namespace FSFOV3
                             VirtualCoPilot.VatsimMsgGen(6, FlightSimValues.acftType.Value);
                         break;
                     case 1:
-                        // On the ground, the two speed tests can overlap. At 10 mph or above only
-                        // message 2 is sent. Below 10 mph with beforeTakeOffChkLst set, messages 1
+                        // On the ground, the two speed tests can overlap. At 10 knots or above only
+                        // message 2 is sent. Below 10 knots with beforeTakeOffChkLst set, messages 1
                         // and 2 are both sent.
-                        if (VirtualCoPilot.flightPhaseCntr != 3 && FlightInfo.acftGrndSpdMPH < 10)
+                        if (VirtualCoPilot.flightPhaseCntr != 3 && FlightInfo.acftGrndSpdKts < 10)
                             VirtualCoPilot.VatsimMsgGen(1, FlightSimValues.acftType.Value);
 
                         if (VirtualCoPilot.flightPhaseCntr != 3 &&
-                            (FlightInfo.acftGrndSpdMPH > 9 || ChkLstFlows.beforeTakeOffChkLst))
+                            (FlightInfo.acftGrndSpdKts > 9 || ChkLstFlows.beforeTakeOffChkLst))
                             VirtualCoPilot.VatsimMsgGen(2, FlightSimValues.acftType.Value);
 
                         if (VirtualCoPilot.flightPhaseCntr == 3)
@@ -776,7 +776,7 @@ namespace FSFOV3
                 FlightInfo.acftCurrentAlt = FlightSimValues.acftCurrentAltitude.Value;
                 // Raw IAS is in 1/128 knot units. For example, 32000 / 128 = 250 kts.
                 FlightInfo.acftAirSpdKts = FlightSimValues.acftIAS.Value / 128d; //knots
-                FlightInfo.acftGrndSpdMPH = Utility.MetersPerSecondToKnots(FlightSimValues.acftGrndSpd.Value);
+                FlightInfo.acftGrndSpdKts = Utility.MetersPerSecondToKnots(FlightSimValues.acftGrndSpd.Value);
                 // The raw value is scaled by 256, converted per second to per minute (x60) and
                 // metres to feet (x3.28084). For example, 1280 x 60 x 3.28084 / 256 ≈ 984 ft/min.
                 FlightInfo.acftVertSpd = ((FlightSimValues.acftVspd.Value * 60d) * 3.28084) / 256d; //Per Second * 60 = Per Minute

@@ -34,7 +34,7 @@ namespace FSFOV3.Classes
         /// </summary>
         public static int plnAcftAlt = 0;//current aircraft alt - int
         public static double acftAirSpdKts = 0;
-        public static double acftGrndSpdMPH = 0;
+        public static double acftGrndSpdKts = 0;
         //airport data fm flt plan
         public static int distanceToAiport, distanceToTod;
         /// <summary>

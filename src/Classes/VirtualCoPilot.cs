@@ -630,12 +630,12 @@ namespace FSFOV3.Classes
     /// </summary>
     public static void TaxiSpdWarn()
     {
-        if (FlightInfo.acftGrndSpdMPH > UserCfgs.grndSpdWarnKnots && !FlightSimValues.lights.Value[2] && taxiSpdWarnFlag == 0 && FlightSimValues.flapPosn.Value < 10001 && UserCfgs.grndSpdWarnKnots != 0)
+        if (FlightInfo.acftGrndSpdKts > UserCfgs.grndSpdWarnKnots && !FlightSimValues.lights.Value[2] && taxiSpdWarnFlag == 0 && FlightSimValues.flapPosn.Value < 10001 && UserCfgs.grndSpdWarnKnots != 0)
         {
             Utility.SoundPlayerFunction("FO\\watchGrndSpd.wav");
             taxiSpdWarnFlag = 1;
         }
-        if ((FlightInfo.acftGrndSpdMPH < UserCfgs.grndSpdWarnKnots) && (taxiSpdWarnFlag == 1))
+        if ((FlightInfo.acftGrndSpdKts < UserCfgs.grndSpdWarnKnots) && (taxiSpdWarnFlag == 1))
         {
             taxiSpdWarnFlag = 0;
         }
@@ -1045,7 +1045,7 @@ namespace FSFOV3.Classes
 
                 // The welcome aboard plays once taxiing faster than 14 with landing lights still
                 // off.
-                if (UserCfgs.fltDeckAnncOpt > 0 && Convert.ToInt32(FlightInfo.acftGrndSpdMPH) > 14 && !welcomeAbrdFlag && UserCfgs.fltDeckAnncOpt > 0 && UserCfgs.FltDeckAnnnOverRide == 0 && !ChkLstFlows.copilotThreadActive && !FlightSimValues.lights.Value[2])
+                if (UserCfgs.fltDeckAnncOpt > 0 && Convert.ToInt32(FlightInfo.acftGrndSpdKts) > 14 && !welcomeAbrdFlag && UserCfgs.fltDeckAnncOpt > 0 && UserCfgs.FltDeckAnnnOverRide == 0 && !ChkLstFlows.copilotThreadActive && !FlightSimValues.lights.Value[2])
                     FltDeckAnnouncements(0);
             }
 
@@ -1072,19 +1072,19 @@ namespace FSFOV3.Classes
                
                 // Speed calls are made only between 60 and 105. The inner tests are ordered 100,
                 // 80, 60 so a sudden drop plays them in sequence.
-                if (FlightInfo.acftGrndSpdMPH < 105 && FlightInfo.acftGrndSpdMPH > 60)
+                if (FlightInfo.acftGrndSpdKts < 105 && FlightInfo.acftGrndSpdKts > 60)
                 {
-                     if (FlightInfo.acftGrndSpdMPH < 105 && call100KnotsLndgFlag == 0)
+                     if (FlightInfo.acftGrndSpdKts < 105 && call100KnotsLndgFlag == 0)
                     {
                         call100KnotsLndgFlag = 1;
                         SpdCalls(3);
                     }
-                    if (FlightInfo.acftGrndSpdMPH < 85 && call80KnotsLndgFlag == 0)
+                    if (FlightInfo.acftGrndSpdKts < 85 && call80KnotsLndgFlag == 0)
                     {
                         call80KnotsLndgFlag = 1;
                         SpdCalls(4);
                     }
-                    if (FlightInfo.acftGrndSpdMPH < 65 && call60KnotsLndgFlag == 0)
+                    if (FlightInfo.acftGrndSpdKts < 65 && call60KnotsLndgFlag == 0)
                     {
                         call60KnotsLndgFlag = 1;
                         SpdCalls(5);
@@ -1092,7 +1092,7 @@ namespace FSFOV3.Classes
                 }
                 // Hands back to manual braking between 45 and 55; this repeats each tick while
                 // autobrakes stay above 1.
-                if (FlightInfo.acftGrndSpdMPH < 55 && FlightSimValues.autoBrakes.Value > 1 && UserCfgs.mngAutoBrakes == 1 && FlightInfo.acftGrndSpdMPH > 45)
+                if (FlightInfo.acftGrndSpdKts < 55 && FlightSimValues.autoBrakes.Value > 1 && UserCfgs.mngAutoBrakes == 1 && FlightInfo.acftGrndSpdKts > 45)
                 {
                     AircraftSystems.AcftAutoBrkSys(true);
                     Utility.SoundPlayerFunction("FO\\manBrakes.wav");

@@ -148,7 +148,7 @@ namespace FSFOV3.Tests
             Assert.Equal(3281, FlightInfo.AcftMSL);
             Assert.Equal(3281, FlightInfo.acftCurrentAlt);
             Assert.Equal(250, FlightInfo.acftAirSpdKts);
-            Assert.Equal(194.384, FlightInfo.acftGrndSpdMPH, 3);
+            Assert.Equal(194.384, FlightInfo.acftGrndSpdKts, 3);
             Assert.Equal(984.252, FlightInfo.acftVertSpd, 3);
             Assert.Equal(19, FlightInfo.outSideAirTemp);
             Assert.Equal(1, VirtualCoPilot.flightPhaseCntr); // ground: takeoff roll above 44 kts
