@@ -38,7 +38,7 @@ namespace FSFOV3.Forms
             this.label29 = new System.Windows.Forms.Label();
             this.label43 = new System.Windows.Forms.Label();
             this.label36 = new System.Windows.Forms.Label();
-            this.nudRetractFlaps = new System.Windows.Forms.NumericUpDown();
+            this.nudExtendFlaps = new System.Windows.Forms.NumericUpDown();
             this.nudEngLnav = new System.Windows.Forms.NumericUpDown();
             this.nudEngageSpdHldAgl = new System.Windows.Forms.NumericUpDown();
             this.label9 = new System.Windows.Forms.Label();
@@ -97,7 +97,7 @@ namespace FSFOV3.Forms
             this.chkMngMCP = new System.Windows.Forms.CheckBox();
             this.chkMngFlaps = new System.Windows.Forms.CheckBox();
             this.chkMngILS = new System.Windows.Forms.CheckBox();
-            this.chkGrndPwr = new System.Windows.Forms.CheckBox();
+            this.chkStartAPU = new System.Windows.Forms.CheckBox();
             this.chkCoPilotWlkArnd = new System.Windows.Forms.CheckBox();
             this.chkCoPilotMngCtrTanks = new System.Windows.Forms.CheckBox();
             this.chkCallEngStart = new System.Windows.Forms.CheckBox();
@@ -148,7 +148,7 @@ namespace FSFOV3.Forms
             this.txtNavDataLog = new System.Windows.Forms.TextBox();
             this.grpBoxSOPS.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudLndGearExtAgl)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudRetractFlaps)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudExtendFlaps)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudEngLnav)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudEngageSpdHldAgl)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudEngVnav)).BeginInit();
@@ -188,7 +188,7 @@ namespace FSFOV3.Forms
             this.grpBoxSOPS.Controls.Add(this.label29);
             this.grpBoxSOPS.Controls.Add(this.label43);
             this.grpBoxSOPS.Controls.Add(this.label36);
-            this.grpBoxSOPS.Controls.Add(this.nudRetractFlaps);
+            this.grpBoxSOPS.Controls.Add(this.nudExtendFlaps);
             this.grpBoxSOPS.Controls.Add(this.nudEngLnav);
             this.grpBoxSOPS.Controls.Add(this.nudEngageSpdHldAgl);
             this.grpBoxSOPS.Controls.Add(this.label9);
@@ -303,19 +303,19 @@ namespace FSFOV3.Forms
             this.label36.TabIndex = 211;
             this.label36.Text = "Engage Spd Hld";
             // 
-            // nudRetractFlaps
+            // nudExtendFlaps
             // 
-            this.nudRetractFlaps.Location = new System.Drawing.Point(112, 308);
-            this.nudRetractFlaps.Maximum = new decimal(new int[] {
+            this.nudExtendFlaps.Location = new System.Drawing.Point(112, 308);
+            this.nudExtendFlaps.Maximum = new decimal(new int[] {
             10000,
             0,
             0,
             0});
-            this.nudRetractFlaps.Name = "nudRetractFlaps";
-            this.nudRetractFlaps.Size = new System.Drawing.Size(61, 20);
-            this.nudRetractFlaps.TabIndex = 204;
-            this.nudRetractFlaps.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.nudRetractFlaps.ValueChanged += new System.EventHandler(this.nudRetractFlaps_ValueChanged);
+            this.nudExtendFlaps.Name = "nudExtendFlaps";
+            this.nudExtendFlaps.Size = new System.Drawing.Size(61, 20);
+            this.nudExtendFlaps.TabIndex = 204;
+            this.nudExtendFlaps.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.nudExtendFlaps.ValueChanged += new System.EventHandler(this.nudExtendFlaps_ValueChanged);
             // 
             // nudEngLnav
             // 
@@ -826,7 +826,7 @@ namespace FSFOV3.Forms
             this.chkAutoChkLst.Tag = "";
             this.chkAutoChkLst.Text = "Auto ChkLst";
             this.chkAutoChkLst.UseVisualStyleBackColor = true;
-            this.chkAutoChkLst.CheckedChanged += new System.EventHandler(this.chkStartChkLstAfterFlow_CheckedChanged);
+            this.chkAutoChkLst.CheckedChanged += new System.EventHandler(this.chkAutoChkLst_CheckedChanged);
             // 
             // chkForceOnTop
             // 
@@ -891,7 +891,7 @@ namespace FSFOV3.Forms
             this.grpBoxCoPilot.Controls.Add(this.chkMngMCP);
             this.grpBoxCoPilot.Controls.Add(this.chkMngFlaps);
             this.grpBoxCoPilot.Controls.Add(this.chkMngILS);
-            this.grpBoxCoPilot.Controls.Add(this.chkGrndPwr);
+            this.grpBoxCoPilot.Controls.Add(this.chkStartAPU);
             this.grpBoxCoPilot.Controls.Add(this.chkCoPilotWlkArnd);
             this.grpBoxCoPilot.Controls.Add(this.chkCoPilotMngCtrTanks);
             this.grpBoxCoPilot.Controls.Add(this.chkCallEngStart);
@@ -1033,17 +1033,17 @@ namespace FSFOV3.Forms
             this.chkMngILS.UseVisualStyleBackColor = true;
             this.chkMngILS.CheckedChanged += new System.EventHandler(this.chkMngILS_CheckedChanged);
             // 
-            // chkGrndPwr
+            // chkStartAPU
             // 
-            this.chkGrndPwr.AutoSize = true;
-            this.chkGrndPwr.Location = new System.Drawing.Point(120, 135);
-            this.chkGrndPwr.Name = "chkGrndPwr";
-            this.chkGrndPwr.Size = new System.Drawing.Size(69, 17);
-            this.chkGrndPwr.TabIndex = 30;
-            this.chkGrndPwr.Tag = "";
-            this.chkGrndPwr.Text = "APU Pwr";
-            this.chkGrndPwr.UseVisualStyleBackColor = true;
-            this.chkGrndPwr.CheckedChanged += new System.EventHandler(this.chkGrndPwr_CheckedChanged);
+            this.chkStartAPU.AutoSize = true;
+            this.chkStartAPU.Location = new System.Drawing.Point(120, 135);
+            this.chkStartAPU.Name = "chkStartAPU";
+            this.chkStartAPU.Size = new System.Drawing.Size(69, 17);
+            this.chkStartAPU.TabIndex = 30;
+            this.chkStartAPU.Tag = "";
+            this.chkStartAPU.Text = "APU Pwr";
+            this.chkStartAPU.UseVisualStyleBackColor = true;
+            this.chkStartAPU.CheckedChanged += new System.EventHandler(this.chkStartAPU_CheckedChanged);
             // 
             // chkCoPilotWlkArnd
             // 
@@ -1621,7 +1621,7 @@ namespace FSFOV3.Forms
             this.grpBoxSOPS.ResumeLayout(false);
             this.grpBoxSOPS.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudLndGearExtAgl)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudRetractFlaps)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.nudExtendFlaps)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudEngLnav)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudEngageSpdHldAgl)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudEngVnav)).EndInit();
@@ -1713,12 +1713,12 @@ namespace FSFOV3.Forms
         private System.Windows.Forms.CheckBox chkCoPilotMngCtrTanks;
         private System.Windows.Forms.CheckBox chkCoPilotWlkArnd;
         private System.Windows.Forms.Button btnForum;
-        private System.Windows.Forms.CheckBox chkGrndPwr;
+        private System.Windows.Forms.CheckBox chkStartAPU;
         private System.Windows.Forms.CheckBox chkMngILS;
         private System.Windows.Forms.CheckBox chkMngFlaps;
         private System.Windows.Forms.CheckBox chkMngMCP;
         private System.Windows.Forms.Label label43;
-        private System.Windows.Forms.NumericUpDown nudRetractFlaps;
+        private System.Windows.Forms.NumericUpDown nudExtendFlaps;
         private System.Windows.Forms.Label label51;
         private System.Windows.Forms.NumericUpDown nudShowFSMsg;
         private System.Windows.Forms.Label label50;

@@ -45,9 +45,7 @@ namespace FSFOV3.Forms
             nudDisConnectAPAgl.Value = Classes.UserCfgs.disAutoPilotAgl;
             nudDisconnetATAgl.Value = Classes.UserCfgs.disAutoThrottleAgl;
             nudRevIdleSpd.Value = Classes.UserCfgs.revIdleSpdKnots;
-            // The control named nudRetractFlaps holds extendFlapsAGL; its label reads "Extend
-            // Flaps".
-            nudRetractFlaps.Value = Classes.UserCfgs.extendFlapsAGL;
+            nudExtendFlaps.Value = Classes.UserCfgs.extendFlapsAGL;
             Utility.CheckState(chkForceOnTop, Classes.UserCfgs.forceOnTop);
             Utility.CheckState(chkSetXpndrAfterStart, Classes.UserCfgs.setXpndrAfterStart);
             Utility.CheckState(chkEnableQkButtons, Classes.UserCfgs.enableQuickBts);
@@ -69,7 +67,7 @@ namespace FSFOV3.Forms
             Utility.CheckState(chkCallEngStart, Classes.UserCfgs.callEngStart);
             Utility.CheckState(chkCoPilotMonitorSys, Classes.UserCfgs.coPilotMonitorSys);
             Utility.CheckState(chkCoPilotMngCtrTanks, Classes.UserCfgs.coPilotMngCtrTanks);
-            Utility.CheckState(chkGrndPwr, Classes.UserCfgs.startAPU);
+            Utility.CheckState(chkStartAPU, Classes.UserCfgs.startAPU);
             Utility.CheckState(chkMngILS, Classes.UserCfgs.mngILS);
             Utility.CheckState(chkMngFlaps, Classes.UserCfgs.mngFlaps);
             Utility.CheckState(chkMngMCP, Classes.UserCfgs.mngMCP);
@@ -239,11 +237,9 @@ namespace FSFOV3.Forms
             Classes.UserCfgs.disAutoThrottleAgl = Convert.ToInt32(nudDisconnetATAgl.Value);
         }
 
-        private void nudRetractFlaps_ValueChanged(object sender, EventArgs e)
+        private void nudExtendFlaps_ValueChanged(object sender, EventArgs e)
         {
-            // The value from nudRetractFlaps is stored as extendFlapsAGL, the setting loaded into
-            // it at startup.
-            Classes.UserCfgs.extendFlapsAGL = Convert.ToInt32(nudRetractFlaps.Value);
+            Classes.UserCfgs.extendFlapsAGL = Convert.ToInt32(nudExtendFlaps.Value);
         }
 
 
@@ -294,7 +290,7 @@ namespace FSFOV3.Forms
         /// <summary>
         /// Set User Flight Check Lists
         /// </summary>
-        private void chkStartChkLstAfterFlow_CheckedChanged(object sender, EventArgs e)
+        private void chkAutoChkLst_CheckedChanged(object sender, EventArgs e)
         {
             if (chkAutoChkLst.Checked)
             {
@@ -554,14 +550,14 @@ namespace FSFOV3.Forms
         /// <summary>
         /// Set User Configs for APU Power
         /// </summary>
-        private void chkGrndPwr_CheckedChanged(object sender, EventArgs e)
+        private void chkStartAPU_CheckedChanged(object sender, EventArgs e)
         {
-            if (chkGrndPwr.Checked)
+            if (chkStartAPU.Checked)
             {
                 Classes.UserCfgs.startAPU = 1;
             }
 
-            if (!chkGrndPwr.Checked)
+            if (!chkStartAPU.Checked)
             {
                 Classes.UserCfgs.startAPU = 0;
             }
