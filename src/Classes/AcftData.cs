@@ -155,8 +155,8 @@ namespace FSFOV3.Classes
 
                     // Converts US gallons to pounds at 6.70 lb per gallon, for example 100 gal
                     // gives 670.
-                    double gal = (pLodServices.FuelCapacityUSGallons) * 6.70;
-                    AcftData.fuelCapacity = gal.ToString("F0");
+                    double capacityLbs = pLodServices.FuelCapacityUSGallons * 6.70;
+                    AcftData.fuelCapacity = capacityLbs.ToString("F0");
 
                     AcftData.fuellevel = pLodServices.FuelPercentage.ToString("F0");
                     break;

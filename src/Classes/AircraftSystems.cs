@@ -173,8 +173,8 @@ namespace FSFOV3.Classes
             // Autopilot altitude is read scaled by 65536 and in meters. It is converted to feet
             // rounded to 100, then current altitude is subtracted, so a positive result means
             // below the target.
-            double pressAlt = FlightSimValues.acftAutoPilotAltValue.Value / (65536.0);
-            int acftAlt = Utility.MetersToFeetRd100(Convert.ToInt32(pressAlt))
+            double pressAlt = FlightSimValues.acftAutoPilotAltValue.Value / 65536.0;
+            int altToTarget = Utility.MetersToFeetRd100(Convert.ToInt32(pressAlt))
                 - Convert.ToInt32(FlightInfo.acftCurrentAlt);
      
                 // A new autopilot target re-arms the alert.
@@ -184,14 +184,14 @@ namespace FSFOV3.Classes
                     AltWarningFlag = 1;
                 }
                 // Alerts once per target when 900 to 1000 ft below it.
-                if (acftAlt <= 1000 && acftAlt > 900 && AltWarningFlag == 1)
+                if (altToTarget <= 1000 && altToTarget > 900 && AltWarningFlag == 1)
                 {
                     Utility.SoundPlayerFunction("System" + "\\" + "alertAlt.wav");
                     AltWarningFlag = 0;
                 }
 
                 // Mirror band for approaching the target from above.
-                if (acftAlt >= -1000 && acftAlt < -900 && AltWarningFlag == 1)
+                if (altToTarget >= -1000 && altToTarget < -900 && AltWarningFlag == 1)
                 {
                     Utility.SoundPlayerFunction("System" + "\\" + "alertAlt.wav");
                     AltWarningFlag = 0;
@@ -227,13 +227,10 @@ namespace FSFOV3.Classes
 
         public static void BankAngleWarn()
         {
-            int bankAngleWarn = Convert.ToInt32(FlightSimValues.acftBankAngle.Value);
-            int bankAngleWarnNeg = 70;
-            // The lower limit works out to 35 - 70 = -35, so warnings sound beyond 35 degrees of
-            // bank either way.
-            int bankAngleWarnPos = 35 - bankAngleWarnNeg;
+            int bankAngle = Convert.ToInt32(FlightSimValues.acftBankAngle.Value);
 
-            if (bankAngleWarn > 35 || bankAngleWarn < bankAngleWarnPos)
+            // Warnings sound beyond 35 degrees of bank either way.
+            if (bankAngle > 35 || bankAngle < -35)
             {
                 Utility.SoundPlayerFunction("System" + "\\" + "bankAngleWarn.wav");
             }

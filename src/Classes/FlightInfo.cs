@@ -248,17 +248,17 @@ namespace FSFOV3.Classes
         {
             // If any coordinate does not parse, this throws and FlightProgress swallows the error.
             // In that case distanceToAiport keeps its old value.
-            float uasLatFont = 0;
-            float uasLongFont = 0;
+            float orginLatData = 0;
+            float orginLongData = 0;
             float latData = float.Parse(destinationLatdata);
             float longData = float.Parse(destinationLongdata);
-            uasLatFont = float.Parse(pointOfOrginLat);
-            uasLongFont = float.Parse(pointOfOrginLong);
+            orginLatData = float.Parse(pointOfOrginLat);
+            orginLongData = float.Parse(pointOfOrginLong);
             // Converts degrees to radians for Math.Sin and Math.Cos.
             double lngA = System.Convert.ToDouble(longData) / 180 * Math.PI;
             double latA = System.Convert.ToDouble(latData) / 180 * Math.PI;
-            double lngB = System.Convert.ToDouble(uasLongFont) / 180 * Math.PI;
-            double latB = System.Convert.ToDouble(uasLatFont) / 180 * Math.PI;
+            double lngB = System.Convert.ToDouble(orginLongData) / 180 * Math.PI;
+            double latB = System.Convert.ToDouble(orginLatData) / 180 * Math.PI;
             // This is the spherical law of cosines. 3440 is roughly Earth's radius in nautical
             // miles. Example: two points one degree of latitude apart on the same meridian give
             // acos(cos 1°) = 0.01745 rad, and 0.01745 × 3440 ≈ 60 nm.
@@ -285,12 +285,12 @@ namespace FSFOV3.Classes
                 toAirportLong = Utility.FrenchConvert(toAirportLong); 
                 float latData = float.Parse(fmAirportLat);
                 float longData = float.Parse(fmAirportLong);
-                float uasLatFont = float.Parse(toAirportLat);
-                float uasLongFont = float.Parse(toAirportLong);
+                float toLatData = float.Parse(toAirportLat);
+                float toLongData = float.Parse(toAirportLong);
                 double lngA = System.Convert.ToDouble(longData) / 180 * Math.PI;
                 double latA = System.Convert.ToDouble(latData) / 180 * Math.PI;
-                double lngB = System.Convert.ToDouble(uasLongFont) / 180 * Math.PI;
-                double latB = System.Convert.ToDouble(uasLatFont) / 180 * Math.PI;
+                double lngB = System.Convert.ToDouble(toLongData) / 180 * Math.PI;
+                double latB = System.Convert.ToDouble(toLatData) / 180 * Math.PI;
                 // Uses the same great-circle formula and 3440 factor as CalcFlightProgress.
                 int dist = (int)Math.Round(Math.Acos(Math.Sin(latA) * Math.Sin(latB)
                 + Math.Cos(latA) * Math.Cos(latB) * Math.Cos(lngB - lngA)) * 3440);

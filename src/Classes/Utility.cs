@@ -147,12 +147,12 @@ namespace FSFOV3.Classes
         }
         #endregion
 
-        #region Interacting with Operating System: Read/Write Text and Binary
+        #region Interacting with Operating System: Read/Write Text and XML
         /// <summary>
-        /// Despite the name, the stream holds XmlSerializer output, and ReadFromBinaryFile expects
-        /// exactly one such document. The create mode truncates an existing file.
+        /// The stream holds XmlSerializer output, and ReadFromXmlFile expects exactly one such
+        /// document. The create mode truncates an existing file.
         /// </summary>
-        public static void WriteToBinaryFile<T>(string filePath, T objectToWrite, bool append = false)
+        public static void WriteToXmlFile<T>(string filePath, T objectToWrite, bool append = false)
         {
             using (Stream stream = File.Open(filePath, append ? FileMode.Append : FileMode.Create))
             {
@@ -160,7 +160,7 @@ namespace FSFOV3.Classes
                 serializer.Serialize(stream, objectToWrite);
             }
         }
-        public static T ReadFromBinaryFile<T>(string filePath)
+        public static T ReadFromXmlFile<T>(string filePath)
         {
             using (Stream stream = File.Open(filePath, FileMode.Open))
             {
@@ -1026,11 +1026,10 @@ namespace FSFOV3.Classes
         /// Divides by feet per metre, so the argument is feet and the result is metres, e.g. 1000
         /// ft is 304.8 and becomes 305. Convert.ToInt32 rounds halves to the even integer.
         /// </summary>
-        public static int FeetToMeters(Int32 metarvalue)
+        public static int FeetToMeters(Int32 feet)
         {
-            //metervalue is in feet
-            double feetValue = 3.2808399;
-            return Convert.ToInt32(metarvalue / feetValue);
+            double feetPerMeter = 3.2808399;
+            return Convert.ToInt32(feet / feetPerMeter);
         }
 
 
@@ -1038,11 +1037,10 @@ namespace FSFOV3.Classes
         /// <summary>
         /// Multiplies by feet per metre, e.g. 100 m gives 328.08, which becomes 328.
         /// </summary>
-        public static int MetersToFeetRd0(Int32 metarvalue)
+        public static int MetersToFeetRd0(Int32 meters)
         {
-            //meterValue will be in feet
-            double meterValue = 3.2808399;
-            return Convert.ToInt32(metarvalue * meterValue);
+            double feetPerMeter = 3.2808399;
+            return Convert.ToInt32(meters * feetPerMeter);
         }
 
 
@@ -1051,11 +1049,10 @@ namespace FSFOV3.Classes
         /// 32.8 hundreds, rounded to 33, giving 3300. Math.Round rounds halves to even, so 32.5
         /// hundreds gives 3200.
         /// </summary>
-        public static int MetersToFeetRd100(Int32 metarvalue)
+        public static int MetersToFeetRd100(Int32 meters)
         {
-            //meterValue will be in feet
-            double meterValue = 3.2808399;
-            return Convert.ToInt32(Convert.ToInt32(Math.Round(Convert.ToInt32(Math.Round(((metarvalue * meterValue) / 100))) * 100d)));
+            double feetPerMeter = 3.2808399;
+            return Convert.ToInt32(Math.Round(meters * feetPerMeter / 100) * 100);
         }
 
 
