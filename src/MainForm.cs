@@ -45,7 +45,7 @@ namespace FSFOV3
             if (connectionFlag)
             {
                 // This is the same value ConfigureForm tests to turn the VATSIM button green.
-                FlightSimValues.comm1radio.Value = (short)8832;
+                FlightSimValues.comm1radio.Value = 8832;
                 switch (FlightSimValues.Ground1_or_Air0.Value)
                 {
                     case 0:
@@ -88,15 +88,12 @@ namespace FSFOV3
         /// </summary>
         public static void StartFltPhase()
         {
-            bool checkFlag = false;
-
             //activate or deactivate checklist thread
-            if (ChkLstFlows.copilotThreadActive && !checkFlag)
+            if (ChkLstFlows.copilotThreadActive)
             {
                 ChkLstFlows.copilotThreadActive = false;
-                checkFlag = true;
             }
-            else if (connectionFlag && !checkFlag && !ChkLstFlows.copilotThreadActive)
+            else if (connectionFlag && !ChkLstFlows.copilotThreadActive)
             {
                 ChkLstFlows.copilotThreadActive = true;
 
@@ -104,7 +101,6 @@ namespace FSFOV3
                 //acft are very different in systems so needs separate "setup" thread
                 thirdPtyAcftThread = new Thread(ChkLstFlows.CoPilotActions);
                 thirdPtyAcftThread.Start();
-                checkFlag = true;
             }
         }
 

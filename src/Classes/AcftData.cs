@@ -63,23 +63,23 @@ namespace FSFOV3.Classes
                 foreach (string line in lines)
                 {
                     string[] words = line.Split('=');
-                    if (String.Equals(words[0], "lat".Trim()))
+                    if (String.Equals(words[0], "lat"))
                     {
                         // An empty value leaves the previously loaded field unchanged.
                         if (words[1] != "")
                             latHistory = Convert.ToInt64(words[1]);
                     }
-                    if (String.Equals(words[0], "long".Trim()))
+                    if (String.Equals(words[0], "long"))
                     {
                         if (words[1] != "")
                             longHistory = Convert.ToInt64(words[1]);
                     }
-                    if (String.Equals(words[0], "alt".Trim()))
+                    if (String.Equals(words[0], "alt"))
                     {
                         if (words[1] != "")
                             altHistory = Convert.ToInt64(words[1]);
                     }
-                    if (String.Equals(words[0], "hdg".Trim()))
+                    if (String.Equals(words[0], "hdg"))
                     {
                         if (words[1] != "")
                             trueHdgHistory = Convert.ToUInt32(words[1]);
@@ -241,7 +241,7 @@ namespace FSFOV3.Classes
                 if (requestedFuel <= (fwdLFuelTank.CapacityLbs + fwdRFuelTank.CapacityLbs))
                 {
                     fwdLFuelTank.WeightLbs = fwdRFuelTank.WeightLbs = requestedFuel / 2;
-                    requestedFuel = requestedFuel = 0;
+                    requestedFuel = 0;
                     inbLFuelTank.WeightLbs = inbRFuelTank.WeightLbs
                         = otbLFuelTank.WeightLbs = otbRFuelTank.WeightLbs
                         = cntCFuelTank.WeightLbs = cntRFuelTank.WeightLbs
@@ -267,7 +267,7 @@ namespace FSFOV3.Classes
                 if (requestedFuel <= (inbLFuelTank.CapacityLbs + inbRFuelTank.CapacityLbs))
                 {
                     inbLFuelTank.WeightLbs = inbRFuelTank.WeightLbs = requestedFuel / 2;
-                    requestedFuel = requestedFuel = 0;
+                    requestedFuel = 0;
                     otbLFuelTank.WeightLbs = otbRFuelTank.WeightLbs
                         = cntCFuelTank.WeightLbs = cntRFuelTank.WeightLbs
                         = cntLFuelTank.WeightLbs = 0;
@@ -289,7 +289,7 @@ namespace FSFOV3.Classes
                 if (requestedFuel <= (otbLFuelTank.CapacityLbs + otbRFuelTank.CapacityLbs))
                 {
                     otbLFuelTank.WeightLbs = otbRFuelTank.WeightLbs = requestedFuel / 2;
-                    requestedFuel = requestedFuel = 0;
+                    requestedFuel = 0;
                     cntCFuelTank.WeightLbs = cntRFuelTank.WeightLbs
                         = cntLFuelTank.WeightLbs = 0;
                 }
@@ -310,7 +310,7 @@ namespace FSFOV3.Classes
                 if (requestedFuel <= cntCFuelTank.CapacityLbs)
                 {
                     cntCFuelTank.WeightLbs = requestedFuel;
-                    requestedFuel = requestedFuel = 0;
+                    requestedFuel = 0;
                     cntRFuelTank.WeightLbs = cntLFuelTank.WeightLbs = 0;
                 }
 
@@ -326,7 +326,7 @@ namespace FSFOV3.Classes
                 if (requestedFuel <= cntRFuelTank.CapacityLbs)
                 {
                     cntRFuelTank.WeightLbs = requestedFuel;
-                    requestedFuel = requestedFuel = 0;
+                    requestedFuel = 0;
                     cntLFuelTank.WeightLbs = 0;
                 }
 
@@ -341,7 +341,7 @@ namespace FSFOV3.Classes
             if ((cntLFuelTank.CapacityLbs != 0) && requestedFuel > 0)
             {
                 cntLFuelTank.WeightLbs = requestedFuel;
-                requestedFuel = requestedFuel = 0;
+                requestedFuel = 0;
             }
 
             //Write Changes and Refresh the Values to the instrumnets.

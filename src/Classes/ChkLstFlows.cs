@@ -850,7 +850,7 @@ namespace FSFOV3.Classes
             }
             if (chkLstItem == "lndGear")
             {
-                x = Convert.ToInt32(FlightSimValues.gearCtrl.Value);
+                x = FlightSimValues.gearCtrl.Value;
             }
             if (chkLstItem == "apprBrf")
             {
@@ -1055,34 +1055,34 @@ namespace FSFOV3.Classes
             {
                 if (value == 0)
                 {
-                    FlightSimValues.eng1MixtureLever.Value = Convert.ToInt16(0);
-                    FlightSimValues.eng2MixtureLever.Value = Convert.ToInt16(0);
-                    FlightSimValues.eng3MixtureLever.Value = Convert.ToInt16(0);
-                    FlightSimValues.eng4MixtureLever.Value = Convert.ToInt16(0);
+                    FlightSimValues.eng1MixtureLever.Value = 0;
+                    FlightSimValues.eng2MixtureLever.Value = 0;
+                    FlightSimValues.eng3MixtureLever.Value = 0;
+                    FlightSimValues.eng4MixtureLever.Value = 0;
                 }
                 else
                 {
-                    FlightSimValues.eng1MixtureLever.Value = Convert.ToInt16(16384);
-                    FlightSimValues.eng2MixtureLever.Value = Convert.ToInt16(16384);
-                    FlightSimValues.eng3MixtureLever.Value = Convert.ToInt16(16384);
-                    FlightSimValues.eng4MixtureLever.Value = Convert.ToInt16(16384);
+                    FlightSimValues.eng1MixtureLever.Value = 16384;
+                    FlightSimValues.eng2MixtureLever.Value = 16384;
+                    FlightSimValues.eng3MixtureLever.Value = 16384;
+                    FlightSimValues.eng4MixtureLever.Value = 16384;
                 }
             }
             if (chkLstItem == "thrttle" || chkLstItem == "pwrLvrs" || chkLstItem == "thrLvers")
             {
                 if (value == 0)
                 {
-                    FlightSimValues.eng1Throttle.Value = Convert.ToInt16(0);
-                    FlightSimValues.eng2Throttle.Value = Convert.ToInt16(0);
-                    FlightSimValues.eng3Throttle.Value = Convert.ToInt16(0);
-                    FlightSimValues.eng4Throttle.Value = Convert.ToInt16(0);
+                    FlightSimValues.eng1Throttle.Value = 0;
+                    FlightSimValues.eng2Throttle.Value = 0;
+                    FlightSimValues.eng3Throttle.Value = 0;
+                    FlightSimValues.eng4Throttle.Value = 0;
                 }
                 else
                 {
-                    FlightSimValues.eng1Throttle.Value = Convert.ToInt16(16384);
-                    FlightSimValues.eng2Throttle.Value = Convert.ToInt16(16384);
-                    FlightSimValues.eng3Throttle.Value = Convert.ToInt16(16384);
-                    FlightSimValues.eng4Throttle.Value = Convert.ToInt16(16384);
+                    FlightSimValues.eng1Throttle.Value = 16384;
+                    FlightSimValues.eng2Throttle.Value = 16384;
+                    FlightSimValues.eng3Throttle.Value = 16384;
+                    FlightSimValues.eng4Throttle.Value = 16384;
                 }
             }
             if (chkLstItem == "lndGear")

@@ -109,7 +109,7 @@ namespace FSFOV3.Classes
             // Throws if an ICAO element has no id attribute. The first match wins.
             XElement ICAOairport =
               (from ArptCode in airport.Elements("ICAO")
-               where (string)ArptCode.Attribute("id").Value == icoa
+               where ArptCode.Attribute("id").Value == icoa
                select ArptCode).FirstOrDefault();
             //Transition alt default is in North America...from set from file.
             List<string> alt = Utility.retrieveFile(FlightInfo.navDataPath + "transAlt.cfg");
@@ -119,7 +119,7 @@ namespace FSFOV3.Classes
                 //if identifier is not a Westen Hemipshere airport then look for the OACI
                 XElement OACIAirport =
                  (from ArptCode in airport.Elements("OACI")
-                  where (string)ArptCode.Attribute("id").Value == icoa
+                  where ArptCode.Attribute("id").Value == icoa
                   select ArptCode).FirstOrDefault();
                 // This may still be null, and then nothing below is filled in.
                 arptData = OACIAirport;
@@ -195,14 +195,14 @@ namespace FSFOV3.Classes
                 XElement airport = XElement.Load(navDataPath + "runways.xml");
                 XElement ICAOairport =
                     (from ArptCode in airport.Elements("ICAO").Concat(airport.Elements("OACI"))
-                     where (string)ArptCode.Attribute("id").Value == id
+                     where ArptCode.Attribute("id").Value == id
                      select ArptCode).FirstOrDefault();
 
                 // ICAO entries are searched before OACI entries, as in AirportData. A null airport
                 // throws here and the exception is caught below.
                 XElement rwyBrngLndSide =
                     (from rwy in ICAOairport.Elements("Runway")
-                     where (string)rwy.Attribute("id").Value == rwyID
+                     where rwy.Attribute("id").Value == rwyID
                      select rwy).FirstOrDefault();
 
                 if (aiportOrgin == 0)
@@ -210,14 +210,14 @@ namespace FSFOV3.Classes
                     fmAirportRwyILS_Crse = ""; fmAirportRwyILS_Freq = "";
                     // Cuts the heading at its last '.', for example "273.50" becomes "273". A
                     // heading with no '.' makes Remove(-1) throw.
-                    fmAirportRwyILS_Crse = rwyBrngLndSide.Element("Hdg").Value.Remove(rwyBrngLndSide.Element("Hdg").Value.LastIndexOf('.')).ToString();
+                    fmAirportRwyILS_Crse = rwyBrngLndSide.Element("Hdg").Value.Remove(rwyBrngLndSide.Element("Hdg").Value.LastIndexOf('.'));
                     fmAirportRwyILS_Freq = rwyBrngLndSide.Element("ILSFreq").Value;
                 }
                 if (aiportOrgin == 1)
                 {
                     toAirportRwyILS_Crse = ""; toAirportRwyILS_Freq = "";
                     // The same truncation as for the departure runway.
-                    toAirportRwyILS_Crse = rwyBrngLndSide.Element("Hdg").Value.Remove(rwyBrngLndSide.Element("Hdg").Value.LastIndexOf('.')).ToString();
+                    toAirportRwyILS_Crse = rwyBrngLndSide.Element("Hdg").Value.Remove(rwyBrngLndSide.Element("Hdg").Value.LastIndexOf('.'));
                     toAirportRwyILS_Freq = rwyBrngLndSide.Element("ILSFreq").Value;
                 }
             }
@@ -315,7 +315,7 @@ namespace FSFOV3.Classes
                 // Uses 3 nm per 1000 ft. The integer division happens before multiplying by 3.
                 // Example: 35000 - 500 = 34500, 34500 / 1000 = 34, and 34 × 3 = 102 nm.
                 int altDif = (plnAcftAlt - arptAlt) / 1000 * 3;
-                distanceToTod = distanceToAiport - Convert.ToInt32(altDif);
+                distanceToTod = distanceToAiport - altDif;
             }
             else
                 distanceToTod = 120;// always a default value for constant climb  
@@ -330,7 +330,7 @@ namespace FSFOV3.Classes
             try
             {
                 // Can be negative if GrndAlt is greater than AcftMSL.
-                radioAlt = Convert.ToInt32(Convert.ToDouble(AcftMSL) - Convert.ToDouble(GrndAlt));
+                radioAlt = AcftMSL - GrndAlt;
             }
             catch (Exception)
             {

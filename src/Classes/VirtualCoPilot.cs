@@ -667,7 +667,6 @@ namespace FSFOV3.Classes
 	/// </summary>
 	public static void SpdCalls(int phase)
     {
-      int acftAgl = FlightInfo.radioAlt;
         switch (phase)
         {
             case 0:
@@ -774,7 +773,6 @@ namespace FSFOV3.Classes
 	/// </summary>
 	public static void TakeOffActions()
     {
-        int acftVertSpd = Convert.ToInt32(FlightInfo.acftVertSpd);
         int acftAgl = FlightInfo.radioAlt;
 
         if (UserCfgs.accelerationHtAGL > 0 && acftAgl >= UserCfgs.accelerationHtAGL && callClbPwrFlag == 0 && UserCfgs.accelerationHtAGL != 0)
@@ -1167,7 +1165,7 @@ namespace FSFOV3.Classes
                 if (copilotON_OFF == 1)
                 {
                     //altimeter setting
-                    if (altPassTransAltCntr == 0 && Convert.ToInt32(FlightInfo.AcftMSL) > Convert.ToInt32(FlightInfo.fmAirportTransAlt) + 100)
+                    if (altPassTransAltCntr == 0 && FlightInfo.AcftMSL > Convert.ToInt32(FlightInfo.fmAirportTransAlt) + 100)
                     {
                         altPassTransAltCntr = 1;
                         Utility.SoundPlayerFunction("FO\\transAlt.wav");
@@ -1176,7 +1174,7 @@ namespace FSFOV3.Classes
                         System.Threading.Thread.Sleep(1000);
                         Utility.SoundPlayerFunction("Capt\\chkd.wav");
                     }
-                    if (altPassTransAltCntr == 1 && Convert.ToInt32(FlightInfo.AcftMSL) < Convert.ToInt32(FlightInfo.toAirportTransAlt) - 100)
+                    if (altPassTransAltCntr == 1 && FlightInfo.AcftMSL < Convert.ToInt32(FlightInfo.toAirportTransAlt) - 100)
                     {
                         altPassTransAltCntr = 2;
                         Utility.SoundPlayerFunction("FO\\transAlt.wav");
