@@ -10,7 +10,7 @@ namespace FSFOV3.Tests
     public class SoundTests
     {
         [Fact]
-        public void Issue5_GpwsCallouts_PlayTheirClipsForEveryMakeAndHeight()
+        public void Sounds_GpwsCallouts_PlayTheirClipsForEveryMakeAndHeight()
         {
             Sim.Fresh();
             FSUIPCConnection.Open();
