@@ -474,7 +474,7 @@ namespace FSFOV3
 
         private void btnExit_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            Close();
         }
 
         private void btnMin_Click(object sender, EventArgs e)
